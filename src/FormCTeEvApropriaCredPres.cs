@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 
-using Integrador_CTe.ClassConsStatServ;
 using Integrador_CTe.ClassEventoCTe;
 using Integrador_CTe.ClassProcEventoCTe;
 using Integrador_CTe.ClassRetEventoCTe;
@@ -202,9 +201,8 @@ namespace Integrador_CTe
 
                 if (Bits == "16")
                 {
-                    // In mode "16" the result file is named from the eight key characters starting
-                    // at index 38. This needs a key at least 46 characters long.
-                    arqNFe = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.chCTe.Substring(38, 8) + ".txt", false, Encoding.ASCII);
+                    // In mode "16" the result file is named from the last eight characters of the key.
+                    arqNFe = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.chCTe.Substring(36, 8) + ".txt", false, Encoding.ASCII);
                 }
                 else
                 {

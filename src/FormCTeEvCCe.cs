@@ -207,7 +207,7 @@ namespace Integrador_CTe
 
                 // Any other Bits value, including none, names the file after the event Id.
                 if(Bits == "16")
-                    arquivo2 = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + Evento.infEvento.chCTe.Substring(38, 8) + ".txt", false, System.Text.Encoding.ASCII);
+                    arquivo2 = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + Evento.infEvento.chCTe.Substring(36, 8) + ".txt", false, System.Text.Encoding.ASCII);
                 else
                     arquivo2 = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + Evento.infEvento.Id + ".txt", false, System.Text.Encoding.ASCII);
                 // One pipe-delimited line ending in "|". The ASCII writer turns non-ASCII

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 
-using Integrador_CTe.ClassConsStatServ;
 using Integrador_CTe.ClassEventoCTe;
 using Integrador_CTe.ClassProcEventoCTe;
 using Integrador_CTe.ClassRetEventoCTe;
@@ -180,9 +179,8 @@ namespace Integrador_CTe
                 StreamWriter arqNFe;
                 if (Bits == "16")
                 {
-                    // Mode "16" names the file from eight key characters starting at index 38. The
-                    // key must have at least 46 characters.
-                    arqNFe = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.chCTe.Substring(38, 8) + ".txt", false, Encoding.ASCII);
+                    // Mode "16" names the file from the last eight characters of the key.
+                    arqNFe = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.chCTe.Substring(36, 8) + ".txt", false, Encoding.ASCII);
                 }
                 else
                 {

@@ -13,7 +13,6 @@ using Integrador_CTe.ClassCteModalFerroviario;
 using Integrador_CTe.ClassCteModalRodoviario;
 using Integrador_CTe.ClassRetCTe;
 using Integrador_CTe.ClassProcCte;
-using Integrador_CTe.ClassConfig;
 
 namespace Integrador_CTe
 {
@@ -1425,7 +1424,7 @@ namespace Integrador_CTe
                     aereoClass.nOCA = TestaNulo(campo[2]);
                     aereoClass.dPrevAereo = TestaNulo(campo[3]);
                     aereoClass.peri = new aereoPeri[100];
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
+                    // natCarga and tarifa are required, so the first snapshot is taken by TARIFA.
                 }
 
                 // Natureza da Carga
@@ -1435,7 +1434,6 @@ namespace Integrador_CTe
                     aereoClass.natCarga.xDime = TestaNulo(campo[1]);
                     // cInfManu holds 100 entries and requires NATCARGA first.
                     aereoClass.natCarga.cInfManu = new aereoNatCargaCInfManu[100];
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // CInfManu
@@ -1460,7 +1458,7 @@ namespace Integrador_CTe
                 if (campo[0].ToUpper() == "AEREOPERI")
                 {
                     // This line does not refresh infModal.Any. Its entries appear only if a later
-                    // NATCARGA, CINFMANU or TARIFA line regenerates the snapshot. A new AEREO line
+                    // CINFMANU or TARIFA line regenerates the snapshot. A new AEREO line
                     // replaces the array with an empty one.
                     pos_periAereo++;
                     aereoClass.peri[pos_periAereo] = new aereoPeri();
@@ -1507,6 +1505,7 @@ namespace Integrador_CTe
                     ferrovClass.trafMut.respFat = (ferrovTrafMutRespFat)Enum.Parse(typeof(ferrovTrafMutRespFat), campo[2]);
                     ferrovClass.trafMut.ferrEmi = (ferrovTrafMutFerrEmi)Enum.Parse(typeof(ferrovTrafMutFerrEmi), campo[3]);
                     ferrovClass.fluxo = TestaNulo(campo[4]);
+                    ferrovClass.trafMut.vFrete = TestaNulo(campo[5]);
                     (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = ferrovClass.GeraXML("modal.xml").DocumentElement;
                 }
 

@@ -188,7 +188,7 @@ namespace Integrador_CTe
                         {
                             objXML.Load(lstArquivos[i]);
                             objProcCT = objProcCT.GerarObjeto(objXML) as ClassProcCte.cteProc;
-                            if (objProcCT.protCTe.infProt.chCTe == chCTe || objProcCT.protCTe.infProt.cStat == "100")
+                            if (objProcCT.protCTe.infProt.chCTe == chCTe && objProcCT.protCTe.infProt.cStat == "100")
                             {
                                 return lstArquivos[i];
                             }
@@ -399,7 +399,7 @@ namespace Integrador_CTe
                 {
                     try
                     {
-                        lstArquivos = Directory.GetFiles(PastaLeitura, "*procevento.xml");
+                        lstArquivos = Directory.GetFiles(PastaLeitura, "*procEvento.xml");
                         if (lstArquivos.Length != 0)
                         {
                             if (this.JuntarArquivos)
@@ -452,8 +452,7 @@ namespace Integrador_CTe
                                     {
                                         try
                                         { 
-                                            strArqProc = Program.PastaXmlRemessa + "\\" + string.Format("{0:0000}", Dia.Year) + "\\";
-                                            strArqProc += string.Format("{0:00}", Dia.Month) + "\\" + string.Format("{0:00}", Dia.Day) + "\\" + objProcCanCt.eventoCTe.infEvento.chCTe + "_v" + objProcCt.XMLSchema.Substring(objProcCt.XMLSchema.Length - 7, 4) + "-procNfe.xml";
+                                            strArqProc = this.BuscaProcessamentoAnterior(Dia, objProcCanCt.eventoCTe.infEvento.chCTe);
 
                                             objProcCTe.Load(strArqProc);
                                             objProcCt = objProcCt.GerarObjeto(objProcCTe) as ClassProcCte.cteProc;

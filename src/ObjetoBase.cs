@@ -11,6 +11,7 @@ using System.Text;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Text.RegularExpressions;
+using System.Net;
 
 namespace Integrador_CTe
 {
@@ -124,13 +125,13 @@ namespace Integrador_CTe
             }
             else if (this.GetType().ToString().ToLower() == "integrador_cte.classctemodalferroviario.ferrov")
             {
-                XMLSchema = Program.Config.PastaSchemas + "\\cteModalFerroriario_v4.00.xsd";
+                XMLSchema = Program.Config.PastaSchemas + "\\cteModalFerroviario_v4.00.xsd";
             }
             else if (this.GetType().ToString().ToLower() == "integrador_cte.classctemodaldutoviario.duto")
             {
                 XMLSchema = Program.Config.PastaSchemas + "\\cteModalDutoviario_v4.00.xsd";
             }
-            else if (this.GetType().ToString().ToLower() == "integrador_cte.classctemultimodal.multimodal")
+            else if (this.GetType().ToString().ToLower() == "integrador_cte.classctemodalrodoviario.multimodal")
             {
                 XMLSchema = Program.Config.PastaSchemas + "\\cteMultimodal_v4.00.xsd";
             }
@@ -258,10 +259,13 @@ namespace Integrador_CTe
             Xml.PreserveWhitespace = false;
             SignedXml signedXml = new SignedXml(Xml);
             signedXml.SigningKey = this.Certificado.PrivateKey;
+            // The signature schema fixes RSA-SHA1 and SHA1; the framework's default is SHA256.
+            signedXml.SignedInfo.SignatureMethod = SignedXml.XmlDsigRSASHA1Url;
 
             // Reference to the element identified by the "Id" attribute.
             Reference reference = new Reference();
             reference.Uri = "#" + URI;
+            reference.DigestMethod = SignedXml.XmlDsigSHA1Url;
 
             // Add an enveloped transformation to the reference.
             XmlDsigEnvelopedSignatureTransform env = new XmlDsigEnvelopedSignatureTransform();
@@ -386,7 +390,7 @@ namespace Integrador_CTe
                 Xml = AssinarRaiz(Xml, xmlDadosInfCte.GetAttribute("Id"));
 
                 //Salvando o CTe assinado
-                XmlTextWriter textWriter = new XmlTextWriter(Xml.BaseURI.Substring(8, Xml.BaseURI.Length - 8), new UTF8Encoding());
+                XmlTextWriter textWriter = new XmlTextWriter(new Uri(Xml.BaseURI).LocalPath, new UTF8Encoding());
                 Xml.WriteTo(textWriter);
                 textWriter.Close();
             }
@@ -412,6 +416,70 @@ namespace Integrador_CTe
 
             }
             else return false;
+        }
+
+        /// <summary>
+        /// SOAP 1.2 exchange with a SEFAZ CT-e service, shared by the Conectar overrides.
+        /// </summary>
+        /// <param name="URL">Service address (Config.URLCTe...)</param>
+        /// <param name="Servico">wsdl operation, e.g. "CTeConsultaV4"</param>
+        /// <param name="Metodo">SOAP method, e.g. "cteConsultaCT"</param>
+        /// <param name="Dados">cteDadosMsg content: XML text, or the gzip/Base64 text of the CT-e</param>
+        /// <param name="Retorno">tag of the answer element, e.g. "retConsSitCTe"</param>
+        /// <returns>The answer element in a new XmlDocument, or null when the exchange fails</returns>
+        protected XmlDocument ConectarWebService(string URL, string Servico, string Metodo, string Dados, string Retorno)
+        {
+            try
+            {
+                HttpWebRequest requisicao = (HttpWebRequest)WebRequest.Create(URL);
+                requisicao.Method = "POST";
+                requisicao.ContentType = "application/soap+xml; charset=utf-8; action=\"http://www.portalfiscal.inf.br/cte/wsdl/" + Servico + "/" + Metodo + "\"";
+                if (this.Certificado != null)
+                {
+                    requisicao.ClientCertificates.Add(this.Certificado);
+                }
+                if (Program.Config.UsarProxy)
+                {
+                    WebProxy proxy = new WebProxy(Program.Config.EnderecoProxy, Program.Config.PortaProxy);
+                    if (!String.IsNullOrEmpty(Program.Config.UsuarioProxy))
+                    {
+                        proxy.Credentials = new NetworkCredential(Program.Config.UsuarioProxy, Program.Config.SenhaProxy);
+                    }
+                    requisicao.Proxy = proxy;
+                }
+
+                //Envelope SOAP 1.2; a declaração XML dos dados não pode ficar dentro do envelope
+                byte[] envelope = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
+                    "<soap12:Envelope xmlns:soap12=\"http://www.w3.org/2003/05/soap-envelope\"><soap12:Body>" +
+                    "<cteDadosMsg xmlns=\"http://www.portalfiscal.inf.br/cte/wsdl/" + Servico + "\">" +
+                    Regex.Replace(Dados, @"^\s*<\?xml[^>]*\?>", "") +
+                    "</cteDadosMsg></soap12:Body></soap12:Envelope>");
+                requisicao.ContentLength = envelope.Length;
+                using (Stream saida = requisicao.GetRequestStream())
+                {
+                    saida.Write(envelope, 0, envelope.Length);
+                }
+
+                XmlDocument resposta = new XmlDocument();
+                using (WebResponse retornoWeb = requisicao.GetResponse())
+                {
+                    resposta.Load(retornoWeb.GetResponseStream());
+                }
+
+                //Copia o primeiro elemento de retorno (qualquer namespace) para um novo documento
+                XmlNode noRetorno = resposta.GetElementsByTagName(Retorno, "*").Item(0);
+                if (noRetorno == null)
+                {
+                    return null;
+                }
+                XmlDocument xmlRetorno = new XmlDocument();
+                xmlRetorno.AppendChild(xmlRetorno.ImportNode(noRetorno, true));
+                return xmlRetorno;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         public virtual XmlDocument Conectar(XmlDocument Dados)

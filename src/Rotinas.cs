@@ -13,7 +13,6 @@ using Integrador_CTe.ClassCteModalRodoviario;
 using Integrador_CTe.ClassCteModalDutoviario;
 using Integrador_CTe.ClassConsSitCTe;
 using Integrador_CTe.ClassRetConsSitCTe;
-using Integrador_CTe.ClassCteOS;
 using Integrador_CTe.ClassProcEventoCTe;
 using Integrador_CTe.ClassEvCancCTe;
 using FastReport;
@@ -38,9 +37,11 @@ namespace Integrador_CTe
             {
                 if (Certificado.Extensions[i].Oid.Value == "2.5.29.17")
                 {
-                    string texto = Certificado.Extensions[i].Format(false);
-                    texto = texto.Substring(texto.IndexOf("2.16.76.1.3.3"), texto.Length - texto.IndexOf("2.16.76.1.3.3"));
-                    texto = texto.Substring(texto.IndexOf("=") + 7, 41);
+                    // The raw bytes read the same on every system: the OID 2.16.76.1.3.3 (06 05 60 4C 01 03 03),
+                    // then the OCTET STRING (04 0E) with the 14 ASCII digits of the CNPJ.
+                    string texto = BitConverter.ToString(Certificado.Extensions[i].RawData);
+                    texto = texto.Substring(texto.IndexOf("06-05-60-4C-01-03-03"));
+                    texto = texto.Substring(texto.IndexOf("04-0E") + 6, 41);
                     while (texto != "")
                     {
                         s += texto.Substring(1, 1);
@@ -492,7 +493,7 @@ namespace Integrador_CTe
             while (datanota >= maxtempo)
             {
                 string strdir = Program.PastaXmlRemessa + @"\" + string.Format("{0:0000}", datanota.Year) + @"\" + string.Format("{0:00}", datanota.Month) + @"\" + string.Format("{0:00}", datanota.Day);
-                string strarquivo = @"*-proccte.xml";
+                string strarquivo = @"*-procCTe.xml";
                 if (Directory.Exists(strdir))
                 {
                     string[] arq = Directory.GetFiles(strdir, strarquivo);
@@ -1704,7 +1705,8 @@ namespace Integrador_CTe
             string pdfevento;
             for (int i = 0; i < ListaEmail.Count; i++)
             {
-                pdfevento = BuscaProcEvento(ListaEmail[i], TTipoEvento.CCe);
+                string chCTe = ListaEmail[i].Split(new char[] { '|' })[0];
+                pdfevento = BuscaProcEvento(chCTe, TTipoEvento.CCe);
                 if (pdfevento != null)
                 {
                     XmlDocument eventoCCe = new XmlDocument();
@@ -1713,7 +1715,7 @@ namespace Integrador_CTe
                     cceproc = cceproc.GerarObjeto(eventoCCe) as ClassProcEventoCTe.TProcEvento;
 
                     ClassCte.TCTe cancctr = new ClassCte.TCTe();
-                    cancctr = BuscaCTe(ListaEmail[i]);
+                    cancctr = BuscaCTe(chCTe);
 
                     MailMessage email = new MailMessage();
 

@@ -151,7 +151,8 @@ namespace Integrador_CTe {
                 Program.Config.URLCTeRecepcaoGTVe = "";
                 Program.Config.UsarPFX = false;
                 Program.Config.ArqCertificadoDigital = "";
-                Program.Config.SenhaCertificadoDigital = PriviNo.Cripto.Encriptar("");
+                Program.Config.SenhaCertificadoDigital = "";
+                Program.Config.Validacao = "";
                 Program.Config.PastaXMLRemessa = "";
                 Program.Config.PastaXMLRetorno = "";
                 Program.Config.PastaTXTRemessa = "";
