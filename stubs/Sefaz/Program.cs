@@ -222,11 +222,14 @@ namespace Sefaz
             if (inf == null || !Regex.IsMatch(inf.GetAttribute("Id"), "^CTe" + KEY.Substring(1)))
                 return RetCTe(uf, "225", "Rejeição: Falha no Schema XML do CT-e", null);
             string key = inf.GetAttribute("Id").Substring(3);
+            // Once the CT-e is identified, its rejection comes in protCTe, without nProt.
+            Func<string, string, string> reject = (cStat, xMotivo) => RetCTe(uf, cStat, xMotivo, new XElement(N + "protCTe", new XAttribute("versao", "4.00"),
+                new XElement(N + "infProt", E("tpAmb", "2"), E("verAplic", VERAPLIC), E("chCTe", key), E("dhRecbto", Now()), E("cStat", cStat), E("xMotivo", xMotivo))).ToString(SaveOptions.DisableFormatting));
 
             string error = CheckSignature(doc, inf, out string digest);
-            if (error != null) return RetCTe(uf, error.Substring(0, 3), error.Substring(4), null);
-            if (Text(inf, "c:ide/c:tpAmb") != "2") return RetCTe(uf, "252", "Rejeição: Ambiente informado diverge do Ambiente de recebimento", null);
-            if (CheckDigit(key.Substring(0, 43)) != key.Substring(43)) return RetCTe(uf, "253", "Rejeição: Digito Verificador da chave de acesso composta inválida", null);
+            if (error != null) return reject(error.Substring(0, 3), error.Substring(4));
+            if (Text(inf, "c:ide/c:tpAmb") != "2") return reject("252", "Rejeição: Ambiente informado diverge do Ambiente de recebimento");
+            if (CheckDigit(key.Substring(0, 43)) != key.Substring(43)) return reject("253", "Rejeição: Digito Verificador da chave de acesso composta inválida");
             string expected = "";
             try
             {
@@ -236,9 +239,9 @@ namespace Sefaz
                            Text(inf, "c:ide/c:tpEmis") + Text(inf, "c:ide/c:cCT").PadLeft(8, '0') + Text(inf, "c:ide/c:cDV");
             }
             catch (Exception) { }
-            if (expected != key) return RetCTe(uf, "502", "Rejeição: Erro na Chave de Acesso - Campo Id não corresponde à concatenação dos campos correspondentes", null);
+            if (expected != key) return reject("502", "Rejeição: Erro na Chave de Acesso - Campo Id não corresponde à concatenação dos campos correspondentes");
             if (Base.TryGetValue(key, out Record kept))
-                return RetCTe(uf, "204", "Rejeição: Duplicidade de CT-e [nProt:" + kept.NProt + "][dhAut: " + kept.DhRecbto + "]", null);
+                return reject("204", "Rejeição: Duplicidade de CT-e [nProt:" + kept.NProt + "][dhAut: " + kept.DhRecbto + "]");
 
             string nProt = NewProt(key), dh = Now();
             XElement prot = new XElement(N + "protCTe", new XAttribute("versao", "4.00"),

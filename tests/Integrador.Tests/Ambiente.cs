@@ -22,16 +22,9 @@ namespace Integrador.Tests
         public const string CNPJ = "11222333000181";
         public static string Dados => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
 
-        public static string Raiz
-        {
-            get
-            {
-                string pasta = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(pasta, "src", "Integrador.csproj")))
-                    pasta = Path.GetDirectoryName(pasta.TrimEnd('/'));
-                return pasta;
-            }
-        }
+        public static string Raiz => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Fonte()), "..", ".."));
+
+        static string Fonte([System.Runtime.CompilerServices.CallerFilePath] string arquivo = "") => arquivo;
 
         public static string Schemas => Path.GetFullPath(Path.Combine(Raiz, "..", "shared", "schemas"));
 
@@ -178,9 +171,45 @@ namespace Integrador.Tests
             }
         }
 
+        /// <summary>
+        /// Copies a test batch into PastaTXTRemessa with its own CT-e number (IDE field 7) and,
+        /// when given, another field replaced; returns the batch's file name.
+        /// </summary>
+        public string Lote(string nome, int nCT, string tag = null, int campo = 0, string valor = null)
+        {
+            string[] linhas = File.ReadAllLines(Path.Combine(Ambiente.Dados, nome));
+            for (int i = 0; i < linhas.Length; i++)
+            {
+                string[] campos = linhas[i].Split('|');
+                if (campos[0] == "IDE")
+                    campos[7] = nCT.ToString();
+                if (campos[0] == tag)
+                    campos[campo] = valor;
+                linhas[i] = string.Join("|", campos);
+            }
+            File.WriteAllLines(Path.Combine(TxtRemessa, nome), linhas);
+            return nome;
+        }
+
+        /// <summary>Sends a batch with /recepcao; returns the B line's fields, or null without one.</summary>
+        public string[] Enviar(string lote)
+        {
+            Assert.True(Rodar(120, "/recepcao", lote), "/recepcao did not end");
+            string retorno = Path.Combine(TxtRetorno, lote);
+            if (!File.Exists(retorno))
+                return null;
+            foreach (string linha in File.ReadAllLines(retorno))
+                if (linha.StartsWith("B|"))
+                    return linha.Split('|');
+            return null;
+        }
+
+        /// <summary>The day folder the program writes dated XML files to (the batches' dhEmi day).</summary>
+        public string Dia(string raiz) => Path.Combine(raiz, "2026", "12", "13");
+
         public void Dispose()
         {
-            try { Directory.Delete(Pasta, true); } catch (IOException) { }
+            if (Environment.GetEnvironmentVariable("MANTER") == null) try { Directory.Delete(Pasta, true); } catch (IOException) { }
         }
     }
 }
