@@ -114,9 +114,9 @@ namespace Integrador_CTe
                 XMLRetorno = ConsSit.Conectar(XMLDoc);
 
                 // Short algorithm names are expanded to full xmldsig URIs before deserializing.
-                // "rsa-sha1" is replaced first; its expanded form no longer contains "\"sha1\""
-                // with the quotes, so the second replacement does not touch it.
-                XMLRetorno.InnerXml = XMLRetorno.InnerXml.Replace("\"rsa-sha1\"", "\"http://www.w3.org/2000/09/xmldsig#rsa-sha1\"").Replace("\"sha1\"", "\"http://www.w3.org/2000/09/xmldsig#sha1\"").Replace("enveloped-signature", "http://www.w3.org/2000/09/xmldsig#enveloped-signature");
+                // Each short name is matched with its quotes, so a URI already in full form
+                // (which contains "rsa-sha1" or "enveloped-signature") is left as it is.
+                XMLRetorno.InnerXml = XMLRetorno.InnerXml.Replace("\"rsa-sha1\"", "\"http://www.w3.org/2000/09/xmldsig#rsa-sha1\"").Replace("\"sha1\"", "\"http://www.w3.org/2000/09/xmldsig#sha1\"").Replace("\"enveloped-signature\"", "\"http://www.w3.org/2000/09/xmldsig#enveloped-signature\"");
 
                 RetCTe = RetCTe.GerarObjeto(XMLRetorno) as ClassRetConsSitCTe.TRetConsSitCTe;
 

@@ -1174,12 +1174,12 @@ namespace Integrador_CTe
                 if (TipoDacte == TTipoDacte.CCe)
                 {
                     Pdf.Title = "CCE";
-                    relat.Export(Pdf, pdfevento.Replace("xml", "pdf"));
+                    relat.Export(Pdf, Path.ChangeExtension(pdfevento, "pdf"));
                 }
                 else
                 {
                     Pdf.Title = "DACTE";
-                    relat.Export(Pdf, pdfnfe.Replace("xml", "pdf"));
+                    relat.Export(Pdf, Path.ChangeExtension(pdfnfe, "pdf"));
                 }
             }
             else
@@ -1505,7 +1505,7 @@ namespace Integrador_CTe
                             email.Attachments.Add(anexo2);
                             if (Program.Config.EnviarDactePDF == true)
                             {
-                                Attachment anexo3 = new Attachment(pdfccl.Replace("xml", "pdf"));
+                                Attachment anexo3 = new Attachment(Path.ChangeExtension(pdfccl, "pdf"));
                                 email.Attachments.Add(anexo3);
                             }
                         }
@@ -1516,7 +1516,7 @@ namespace Integrador_CTe
                         }
                         if (Program.Config.EnviarDactePDF == true)
                         {
-                            Attachment anexo3 = new Attachment(pdfdata.Replace("xml", "pdf"));
+                            Attachment anexo3 = new Attachment(Path.ChangeExtension(pdfdata, "pdf"));
                             email.Attachments.Add(anexo3);
                         }
 

@@ -209,7 +209,7 @@ namespace Integrador.Tests
 
         public void Dispose()
         {
-            if (Environment.GetEnvironmentVariable("MANTER") == null) try { Directory.Delete(Pasta, true); } catch (IOException) { }
+            try { Directory.Delete(Pasta, true); } catch (IOException) { }
         }
     }
 }

@@ -53,3 +53,40 @@ namespace Integrador.Tests
         }
     }
 }
+
+namespace Integrador.Tests
+{
+    /// <summary>The SOAP exchange every job's Conectar goes through.</summary>
+    [Collection("Sefaz")]
+    public class ConectarTests
+    {
+        readonly Sefaz sefaz;
+        public ConectarTests(Sefaz sefaz) { this.sefaz = sefaz; }
+
+        [Fact]
+        public void ConsultaDevolveORetornoOuNuloSemServidor()
+        {
+            using (var programa = new Programa(sefaz))
+            {
+                Program.Config = programa.Config;
+                FormRenveTra.CertTemp = new X509Certificate2(Path.Combine(Ambiente.Dados, "certificado.pfx"), "1234");
+                var consulta = new Integrador_CTe.ClassConsSitCTe.TConsSitCTe();
+                consulta.tpAmb = TAmb.Homologação;
+                consulta.versao = "4.00";
+                string chave = "3526121122233300018157001000000099100000000";
+                consulta.chCTe = chave + RecepcaoTests.DigitoModulo11(chave);
+                var texto = new StringWriter();
+                new System.Xml.Serialization.XmlSerializer(consulta.GetType()).Serialize(texto, consulta);
+                var pedido = new System.Xml.XmlDocument();
+                pedido.LoadXml(texto.ToString());
+
+                var retorno = consulta.Conectar(pedido);
+                Assert.Equal("retConsSitCTe", retorno.DocumentElement.LocalName);
+                Assert.Equal("217", retorno.GetElementsByTagName("cStat")[0].InnerText);
+
+                Program.Config.URLCTeConsulta = "http://127.0.0.1:" + Ambiente.PortaLivre() + "/CTeConsultaV4";
+                Assert.Null(consulta.Conectar(pedido));
+            }
+        }
+    }
+}
