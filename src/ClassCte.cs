@@ -4308,77 +4308,6 @@ namespace Integrador_CTe.ClassCte {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/cte")]
-    public partial class TPagamentoRTC {
-        
-        private string tpMeioPgtoField;
-        
-        private string cNPJRecebField;
-        
-        private string cNPJBasePSPField;
-        
-        private string nPagField;
-        
-        private string idTransacaoField;
-        
-        /// <remarks/>
-        public string tpMeioPgto {
-            get {
-                return this.tpMeioPgtoField;
-            }
-            set {
-                this.tpMeioPgtoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CNPJReceb {
-            get {
-                return this.cNPJRecebField;
-            }
-            set {
-                this.cNPJRecebField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CNPJBasePSP {
-            get {
-                return this.cNPJBasePSPField;
-            }
-            set {
-                this.cNPJBasePSPField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string nPag {
-            get {
-                return this.nPagField;
-            }
-            set {
-                this.nPagField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string idTransacao {
-            get {
-                return this.idTransacaoField;
-            }
-            set {
-                this.idTransacaoField = value;
-            }
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.portalfiscal.inf.br/cte")]
     public partial class TCTeInfCteAutXML {
         
@@ -6365,6 +6294,81 @@ namespace Integrador_CTe.ClassCte {
             }
             set {
                 this.x509CertificateField = value;
+            }
+        }
+    }
+}
+
+namespace Integrador_CTe {
+    
+    // Shared by ClassCte (infCte.pgtoVinc) and ClassEvVincPgto (evVincPgto.pgto): the schema's one TPagamentoRTC.
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/cte")]
+    public partial class TPagamentoRTC {
+        
+        private string tpMeioPgtoField;
+        
+        private string cNPJRecebField;
+        
+        private string cNPJBasePSPField;
+        
+        private string nPagField;
+        
+        private string idTransacaoField;
+        
+        /// <remarks/>
+        public string tpMeioPgto {
+            get {
+                return this.tpMeioPgtoField;
+            }
+            set {
+                this.tpMeioPgtoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CNPJReceb {
+            get {
+                return this.cNPJRecebField;
+            }
+            set {
+                this.cNPJRecebField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CNPJBasePSP {
+            get {
+                return this.cNPJBasePSPField;
+            }
+            set {
+                this.cNPJBasePSPField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string nPag {
+            get {
+                return this.nPagField;
+            }
+            set {
+                this.nPagField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string idTransacao {
+            get {
+                return this.idTransacaoField;
+            }
+            set {
+                this.idTransacaoField = value;
             }
         }
     }
