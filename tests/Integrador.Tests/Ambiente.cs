@@ -204,6 +204,14 @@ namespace Integrador.Tests
             return null;
         }
 
+        /// <summary>Authorizes a road CT-e with a new number; returns its B line's fields.</summary>
+        public string[] Autorizar()
+        {
+            string[] b = Enviar(Lote("lote-rodo.txt", RecepcaoTests.NovoNumero()));
+            Assert.Equal("100", b[8]);
+            return b;
+        }
+
         /// <summary>The day folder the program writes dated XML files to (the batches' dhEmi day).</summary>
         public string Dia(string raiz) => Path.Combine(raiz, "2026", "12", "13");
 

@@ -10,12 +10,9 @@ namespace Integrador.Tests
         readonly Sefaz sefaz;
         public ConsultaTests(Sefaz sefaz) { this.sefaz = sefaz; }
 
-        /// <summary>Runs an event job; returns its result line's fields (12 dhRegEvento, 13 nProt).</summary>
-        public static string[] Evento(Programa programa, string tipo, string chave, params string[] args)
-        {
-            Assert.True(programa.Rodar(60, args), args[0] + " did not end");
-            return File.ReadAllText(Path.Combine(programa.TxtRetorno, "ID" + tipo + chave + "001.txt")).Split('|');
-        }
+        /// <summary>Runs an event job; returns its result line's fields (11 dhRegEvento, 12 nProt).</summary>
+        public static string[] Evento(Programa programa, string tipo, string chave, params string[] args) =>
+            EventosTests.Rodar(programa, "ID" + tipo + chave + "001", args);
 
         /// <summary>Writes a one-correction letter batch for the key into PastaTXTRemessa; returns its name.</summary>
         public static string LoteCCe(Programa programa, string chave)
@@ -35,7 +32,7 @@ namespace Integrador.Tests
         {
             using (var programa = new Programa(sefaz))
             {
-                string[] b = programa.Enviar(programa.Lote("lote-rodo.txt", RecepcaoTests.NovoNumero()));
+                string[] b = programa.Autorizar();
                 string chave = b[4], nProt = b[6];
 
                 string[] l = Consultar(programa, chave, "", chave + "-sit.txt");
@@ -60,8 +57,8 @@ namespace Integrador.Tests
         {
             using (var programa = new Programa(sefaz))
             {
-                string[] b1 = programa.Enviar(programa.Lote("lote-rodo.txt", RecepcaoTests.NovoNumero()));
-                string[] b2 = programa.Enviar(programa.Lote("lote-rodo.txt", RecepcaoTests.NovoNumero()));
+                string[] b1 = programa.Autorizar();
+                string[] b2 = programa.Autorizar();
                 string[][] eventos =
                 {
                     Evento(programa, "110111", b1[4], "/cancelamento", b1[4], b1[6], "CANCELAMENTO DE TESTE DO INTEGRADOR"),

@@ -67,13 +67,6 @@ namespace Integrador.Tests
 
         const string Remetente = "fiscal@remetente.com.br", Destinatario = "compras@destinatario.com.br";
 
-        static string[] Autorizar(Programa programa)
-        {
-            string[] b = programa.Enviar(programa.Lote("lote-rodo.txt", RecepcaoTests.NovoNumero()));
-            Assert.Equal("100", b[8]);
-            return b;
-        }
-
         static string Proc(Programa programa, string[] b) => Path.Combine(programa.Dia(programa.XmlRemessa), b[6] + "_v4.00-procCTe.xml");
 
         /// <summary>Sent to the sender and the receiver, whose e-mails the batch gives.</summary>
@@ -94,7 +87,7 @@ namespace Integrador.Tests
         {
             using (var programa = new Programa(sefaz))
             {
-                string[] b1 = Autorizar(programa), b2 = Autorizar(programa);
+                string[] b1 = programa.Autorizar(), b2 = programa.Autorizar();
                 Assert.True(programa.Rodar(60, "/cancelamento", b1[4], b1[6], "Frete lancado em duplicidade"));
                 // With ConsultaImpressao the stand-in is asked whether each CT-e is cancelled.
                 programa.Config.ConsultaImpressao = true;
@@ -127,7 +120,7 @@ namespace Integrador.Tests
             {
                 smtp.Configurar(programa.Config);
                 programa.Config.EnviarDactePDF = true;
-                string[] b = Autorizar(programa);
+                string[] b = programa.Autorizar();
                 Assert.Empty(smtp.Mensagens);
                 File.WriteAllLines(Path.Combine(programa.TxtRemessa, "email.txt"), new[] { b[4] + "|Cliente@Exemplo.com.br|" + Proc(programa, b) + "|N|N" });
                 Assert.True(programa.Rodar(60, "/email", "email.txt"));
@@ -150,7 +143,7 @@ namespace Integrador.Tests
                 smtp.Configurar(programa.Config);
                 programa.Config.EnviarEmails = true;
                 programa.Config.AssuntoCancelamento = "CT-e cancelado";
-                string[] b = Autorizar(programa);
+                string[] b = programa.Autorizar();
                 string autorizacao = smtp.Mensagens.Single();
                 Partes(autorizacao);
                 Assert.Equal(new[] { b[6] + "_v4.00-procCTe.xml" }, Smtp.Anexos(autorizacao));
@@ -183,7 +176,7 @@ namespace Integrador.Tests
             {
                 smtp.Configurar(programa.Config);
                 programa.Config.AssuntoCCe = "CT-e corrigido";
-                string[] b = Autorizar(programa);
+                string[] b = programa.Autorizar();
                 programa.Config.EnviarEmails = true;
                 programa.GravarConfig();
                 File.WriteAllLines(Path.Combine(programa.TxtRemessa, "cce.txt"), new[] { "DADOSCCE|" + b[4] + "|1", "CORRECAO|ide|natOp|TRANSPORTE DE CARGA|" });

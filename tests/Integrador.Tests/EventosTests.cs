@@ -12,16 +12,8 @@ namespace Integrador.Tests
         readonly Sefaz sefaz;
         public EventosTests(Sefaz sefaz) { this.sefaz = sefaz; }
 
-        /// <summary>Authorizes a road CT-e; returns its key and authorization protocol.</summary>
-        static string[] Autorizar(Programa programa)
-        {
-            string[] b = programa.Enviar(programa.Lote("lote-rodo.txt", RecepcaoTests.NovoNumero()));
-            Assert.Equal("100", b[8]);
-            return new[] { b[4], b[6] };
-        }
-
         /// <summary>Runs an event job; returns the fields of the result line in the TXT file named.</summary>
-        static string[] Rodar(Programa programa, string resultado, params string[] args)
+        public static string[] Rodar(Programa programa, string resultado, params string[] args)
         {
             Assert.True(programa.Rodar(60, args), args[0] + " did not end");
             return File.ReadAllLines(Path.Combine(programa.TxtRetorno, resultado + ".txt"))[0].Split('|');
@@ -64,16 +56,16 @@ namespace Integrador.Tests
         {
             using (var programa = new Programa(sefaz))
             {
-                string[] cte = Autorizar(programa);
-                string id = "ID110111" + cte[0] + "001";
-                string[] r = Rodar(programa, id, "/cancelamento", cte[0], "135000000000000", "Servico nao prestado ao tomador");
+                string[] cte = programa.Autorizar();
+                string id = "ID110111" + cte[4] + "001";
+                string[] r = Rodar(programa, id, "/cancelamento", cte[4], "135000000000000", "Servico nao prestado ao tomador");
                 Assert.Equal("222", r[5]);
                 Assert.Empty(ProcEventos(programa));
 
-                r = Rodar(programa, id, "/cancelamento", cte[0], cte[1], "Servico nao prestado ao tomador");
-                Registrado(programa, r, cte[0], "110111");
+                r = Rodar(programa, id, "/cancelamento", cte[4], cte[6], "Servico nao prestado ao tomador");
+                Registrado(programa, r, cte[4], "110111");
 
-                r = Rodar(programa, id, "/cancelamento", cte[0], cte[1], "Servico nao prestado ao tomador");
+                r = Rodar(programa, id, "/cancelamento", cte[4], cte[6], "Servico nao prestado ao tomador");
                 Assert.Equal("218", r[5]);
                 Assert.Single(ProcEventos(programa));
             }
@@ -84,14 +76,14 @@ namespace Integrador.Tests
         {
             using (var programa = new Programa(sefaz))
             {
-                string[] cte = Autorizar(programa);
-                string lote = Lote(programa, "cce.txt", "DADOSCCE|" + cte[0] + "|1",
+                string[] cte = programa.Autorizar();
+                string lote = Lote(programa, "cce.txt", "DADOSCCE|" + cte[4] + "|1",
                     "CORRECAO|ide|xObs|Entrega no periodo da tarde|",
                     "CORRECAO|rem|xNome|REMETENTE CORRIGIDO LTDA|",
                     "CORRECAO|infNFe|chave|35261211222333000181550010000001231000001230|2");
                 // Bits "16": the result is named by the key's last eight digits.
-                string[] r = Rodar(programa, cte[0].Substring(36), "/cartacorrecao", lote, "16");
-                XmlDocument evento = Registrado(programa, r, cte[0], "110110");
+                string[] r = Rodar(programa, cte[4].Substring(36), "/cartacorrecao", lote, "16");
+                XmlDocument evento = Registrado(programa, r, cte[4], "110110");
                 XmlNodeList correcoes = evento.GetElementsByTagName("infCorrecao");
                 Assert.Equal(3, correcoes.Count);
                 Assert.Equal("REMETENTE CORRIGIDO LTDA", correcoes[1]["valorAlterado"].InnerText);
@@ -104,15 +96,15 @@ namespace Integrador.Tests
         {
             using (var programa = new Programa(sefaz))
             {
-                string[] cte = Autorizar(programa);
-                string lote = Lote(programa, "vinc.txt", "DADOSVINCPGTO|" + cte[0] + "|1|" + cte[1] + "|1|E11222333202612131200abcdefghij|01|11222333000181|12345678");
-                string[] r = Rodar(programa, "ID110300" + cte[0] + "001", "/vincpgto", lote);
-                Assert.Equal("12345678", Registrado(programa, r, cte[0], "110300").GetElementsByTagName("CNPJBasePSP")[0].InnerText);
+                string[] cte = programa.Autorizar();
+                string lote = Lote(programa, "vinc.txt", "DADOSVINCPGTO|" + cte[4] + "|1|" + cte[6] + "|1|E11222333202612131200abcdefghij|01|11222333000181|12345678");
+                string[] r = Rodar(programa, "ID110300" + cte[4] + "001", "/vincpgto", lote);
+                Assert.Equal("12345678", Registrado(programa, r, cte[4], "110300").GetElementsByTagName("CNPJBasePSP")[0].InnerText);
 
                 File.Delete(ProcEventos(programa)[0]);
-                lote = Lote(programa, "cancvinc.txt", "DADOSCANCVINCPGTO|" + cte[0] + "|1|" + cte[1] + "|" + r[12]);
-                r = Rodar(programa, "ID110301" + cte[0] + "001", "/cancvincpgto", lote);
-                Registrado(programa, r, cte[0], "110301");
+                lote = Lote(programa, "cancvinc.txt", "DADOSCANCVINCPGTO|" + cte[4] + "|1|" + cte[6] + "|" + r[12]);
+                r = Rodar(programa, "ID110301" + cte[4] + "001", "/cancvincpgto", lote);
+                Registrado(programa, r, cte[4], "110301");
             }
         }
 
@@ -121,10 +113,10 @@ namespace Integrador.Tests
         {
             using (var programa = new Programa(sefaz))
             {
-                string[] cte = Autorizar(programa);
-                string lote = Lote(programa, "credpres.txt", "DADOSAPROPRIACREDPRES|" + cte[0] + "|1|1500.00|01|||1.50|22.50");
-                string[] r = Rodar(programa, "ID211110" + cte[0] + "001", "/apropriacredpres", lote);
-                XmlDocument evento = Registrado(programa, r, cte[0], "211110");
+                string[] cte = programa.Autorizar();
+                string lote = Lote(programa, "credpres.txt", "DADOSAPROPRIACREDPRES|" + cte[4] + "|1|1500.00|01|||1.50|22.50");
+                string[] r = Rodar(programa, "ID211110" + cte[4] + "001", "/apropriacredpres", lote);
+                XmlDocument evento = Registrado(programa, r, cte[4], "211110");
                 Assert.Equal(0, evento.GetElementsByTagName("gIBSCredPres").Count);
                 Assert.Equal("22.50", evento.GetElementsByTagName("gCBSCredPres")[0]["vCredPres"].InnerText);
             }
