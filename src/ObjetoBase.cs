@@ -410,7 +410,8 @@ namespace Integrador_CTe
             ArquivoTexto.Close();
             if (QuantAvisos > 0 || QuantErros > 0)
             {
-                Process.Start(Program.Config.PastaTXTRetorno + "\\erros.txt");
+                // Without a viewer for .txt (Mono) the list stays in erros.txt.
+                try { Process.Start(Program.Config.PastaTXTRetorno + "\\erros.txt"); } catch (System.ComponentModel.Win32Exception) { }
                 Thread.Sleep(1000);
                 return true;
 

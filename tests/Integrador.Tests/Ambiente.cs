@@ -143,6 +143,10 @@ namespace Integrador.Tests
             Config.Validacao = validacao;
         }
 
+        /// <summary>When set, Rodar presses Return on the display every few seconds, as a user
+        /// dismissing each message box (Debian's xdotool).</summary>
+        public bool DispensarAvisos;
+
         /// <summary>
         /// Runs Integrador.exe with the arguments; true when it ended by itself within the time,
         /// false when it had to be ended (a message box or preview window blocked it).
@@ -163,8 +167,14 @@ namespace Integrador.Tests
                 info.EnvironmentVariables["http_proxy"] = Proxy;
             using (var p = Process.Start(info))
             {
-                if (p.WaitForExit(segundos * 1000))
-                    return true;
+                int passo = DispensarAvisos ? 3000 : segundos * 1000;
+                for (int espera = 0; espera < segundos * 1000; espera += passo)
+                {
+                    if (p.WaitForExit(passo))
+                        return true;
+                    if (DispensarAvisos)
+                        Process.Start("xdotool", "key Return").WaitForExit();
+                }
                 p.Kill();
                 p.WaitForExit();
                 return false;

@@ -96,10 +96,12 @@ namespace Integrador.Tests
             using (var programa = new Programa(sefaz))
             {
                 string lote = programa.Lote("lote-rodo.txt", NovoNumero(), "IDE", 3, "ABCD");
-                // GeraXML's message box blocks after erros.txt is written.
-                Assert.False(programa.Rodar(20, "/recepcao", lote));
+                // GeraXML's message box is dismissed; the program then ends without sending.
+                programa.DispensarAvisos = true;
+                Assert.True(programa.Rodar(60, "/recepcao", lote));
                 Assert.Contains("CFOP", File.ReadAllText(Path.Combine(programa.TxtRetorno, "erros.txt")));
                 Assert.False(File.Exists(Path.Combine(programa.TxtRetorno, lote)));
+                Assert.Empty(Directory.GetFiles(programa.XmlRemessa, "*-procCTe.xml", SearchOption.AllDirectories));
             }
         }
 
