@@ -276,7 +276,7 @@ namespace Integrador_CTe
 
                 if (Program.Config.ExibirMensagens)
                 {
-                    MessageBox.Show("Status " + X_CSTAT + " - " + X_XMOTIVO + " em " + X_DHRECBTO + " as " + X_DHRECBTO + ".", "Status do Serviço", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Status " + X_CSTAT + " - " + X_XMOTIVO + " em " + X_DHRECBTO.Split('T')[0] + " as " + X_DHRECBTO.Substring(X_DHRECBTO.IndexOf('T') + 1) + ".", "Status do Serviço", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             else

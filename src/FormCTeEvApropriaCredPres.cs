@@ -104,6 +104,7 @@ namespace Integrador_CTe
             arqTXT = new StreamReader(Program.Config.PastaTXTRemessa + "\\" + ArquivoLote);
 
             rLinha = arqTXT.ReadLine();
+            arqTXT.Close();
             rDados = rLinha.Split('|');
 
             /*
@@ -167,8 +168,6 @@ namespace Integrador_CTe
 
                 oEvApropriaCredPres.xDecPag = evApropriaCredPresXDecPag.DeclaroparafinsdeapropriaçãodocréditopresumidosolicitadorelativoàoperaçãoregistradanodocumentofiscaleletrônicoaqueserefereesteeventoIjáterefetuadoopagamentointegraldovalordaprestaçãodoserviçoaotransportadornostermosdoart1265ºIIdaLeiComplementarnº214de16dejaneirode2025IIestarcientedequeaprestaçãodedeclaraçãofalsasujeitameàspenalidadesadministrativasesançõespenaisprevistasnalegislaçãosemprejuízodoestornodocréditoindevidamenteapropriadocomosacréscimoslegais;
             }
-
-            arqTXT.Close();
 
             // Preenche os dados para o restante do arquivo XML de envio
             oEvento.infEvento.detEvento = new TEventoInfEventoDetEvento();

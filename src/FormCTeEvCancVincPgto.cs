@@ -83,6 +83,7 @@ namespace Integrador_CTe
 
             // An empty file makes ReadLine return null, and Split then throws.
             linha = Sr.ReadLine();
+            Sr.Close();
             campos = linha.Split('|');
 
             // The expected line is DADOSCANCVINCPGTO|chCTe|nSeqEvento|nProt|nProtVincPgto, with
@@ -112,7 +113,6 @@ namespace Integrador_CTe
                 pedEvCancVinPgto.nProt = TestaNulo(campos[3]);  // Numero do Protocolo Autorizacao CTe
                 pedEvCancVinPgto.nProtVincPgto = TestaNulo(campos[4]); // Numero do Protocolo do Evento que vincula Pagamento
             }
-            Sr.Close();
 
             Evento.infEvento.detEvento = new ClassEventoCTe.TEventoInfEventoDetEvento();
             Evento.infEvento.detEvento.versaoEvento = pedEvCancVinPgto.XMLSchema.Substring(pedEvCancVinPgto.XMLSchema.Length - 8, 4);

@@ -101,6 +101,7 @@ namespace Integrador_CTe
             arqTXT = new StreamReader(Program.Config.PastaTXTRemessa + "\\" + ArquivoLote);
 
             rLinha = arqTXT.ReadLine();
+            arqTXT.Close();
             rDados = rLinha.Split('|');
 
             /*
@@ -149,8 +150,6 @@ namespace Integrador_CTe
                 oEvevVincPgto.pgto.CNPJReceb = TestaNulo(rDados[7]);
                 oEvevVincPgto.pgto.CNPJBasePSP = TestaNulo(rDados[8]);
             }
-
-            arqTXT.Close();
 
             // Preenche os dados para o restante do arquivo XML de envio
             oEvento.infEvento.detEvento = new TEventoInfEventoDetEvento();

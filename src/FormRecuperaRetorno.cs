@@ -122,13 +122,13 @@ namespace Integrador_CTe
 
                 //Guarda Retorno XML
                 Program.Config.GeraPastaXmlRetorno(null);
-                // Item[0] must be a TProtCTe, because the saved reply is named after its chCTe.
-                XMLRetorno.Save(Program.Config.PastaXMLRetorno + @"\" + (((RetCTe.Item[0] as ClassProtCTe.TProtCTe).infProt.chCTe)) + "-sit.xml");
+                // The saved reply is named after the key queried, with or without a protocol in it.
+                XMLRetorno.Save(Program.Config.PastaXMLRetorno + @"\" + ChaveCTE + "-sit.xml");
 
 
                 // Every procEventoCTe in the reply gets its own file; other item types are
-                // skipped.
-                for (int I = 0; I < RetCTe.Item.Length; I++)
+                // skipped, and a rejection carries no items.
+                for (int I = 0; RetCTe.Item != null && I < RetCTe.Item.Length; I++)
                 {
                     if (RetCTe.Item[I] is ClassProcEventoCTe.procEventoCTe)
                     {

@@ -72,7 +72,10 @@ namespace Integrador.Tests
                     arquivos[i] = Path.Combine(programa.XmlRemessa, d.Substring(0, 4), d.Substring(5, 2), d.Substring(8, 2), eventos[i][12] + "_v4.00-procEvento.xml");
                     File.Delete(arquivos[i]);
                 }
-                File.WriteAllLines(Path.Combine(programa.TxtRemessa, "chaves.txt"), new[] { b1[4], b2[4] });
+                // A key the SEFAZ does not know (217, no protocol) does not stop the keys after it.
+                string desconhecida = b1[4].Substring(0, 35) + "99999999";
+                desconhecida += RecepcaoTests.DigitoModulo11(desconhecida);
+                File.WriteAllLines(Path.Combine(programa.TxtRemessa, "chaves.txt"), new[] { desconhecida, b1[4], b2[4] });
 
                 Assert.True(programa.Rodar(60, "/recuperaretorno", "chaves.txt"), "/recuperaretorno did not end");
                 foreach (string arquivo in arquivos)

@@ -98,7 +98,7 @@ namespace Integrador.Tests
             {
                 string[] cte = programa.Autorizar();
                 string lote = Lote(programa, "vinc.txt", "DADOSVINCPGTO|" + cte[4] + "|1|" + cte[6] + "|1|E11222333202612131200abcdefghij|01|11222333000181|12345678");
-                string[] r = Rodar(programa, "ID110300" + cte[4] + "001", "/vincpgto", lote);
+                string[] r = Rodar(programa, cte[4].Substring(36), "/vincpgto", lote, "16");
                 Assert.Equal("12345678", Registrado(programa, r, cte[4], "110300").GetElementsByTagName("CNPJBasePSP")[0].InnerText);
 
                 File.Delete(ProcEventos(programa)[0]);
@@ -115,7 +115,7 @@ namespace Integrador.Tests
             {
                 string[] cte = programa.Autorizar();
                 string lote = Lote(programa, "credpres.txt", "DADOSAPROPRIACREDPRES|" + cte[4] + "|1|1500.00|01|||1.50|22.50");
-                string[] r = Rodar(programa, "ID211110" + cte[4] + "001", "/apropriacredpres", lote);
+                string[] r = Rodar(programa, cte[4].Substring(36), "/apropriacredpres", lote, "16");
                 XmlDocument evento = Registrado(programa, r, cte[4], "211110");
                 Assert.Equal(0, evento.GetElementsByTagName("gIBSCredPres").Count);
                 Assert.Equal("22.50", evento.GetElementsByTagName("gCBSCredPres")[0]["vCredPres"].InnerText);
