@@ -279,6 +279,8 @@ namespace Integrador_CTe
                     catch (Exception er)
                     {
                         MessageBox.Show(er.Message);
+                        // A record that cannot be read ends the run before anything is sent.
+                        Environment.Exit(-1);
                     }
                 }
 
@@ -297,6 +299,7 @@ namespace Integrador_CTe
                     catch (Exception er)
                     {
                         MessageBox.Show(er.Message);
+                        Environment.Exit(-1);
                     }
                 }
 
@@ -319,6 +322,7 @@ namespace Integrador_CTe
                     catch (Exception er)
                     {
                         MessageBox.Show(er.Message);
+                        Environment.Exit(-1);
                     }
                 }
 
@@ -340,6 +344,7 @@ namespace Integrador_CTe
                     catch (Exception er)
                     {
                         MessageBox.Show(er.Message);
+                        Environment.Exit(-1);
                     }
                 }
 
@@ -659,6 +664,7 @@ namespace Integrador_CTe
                     catch (Exception er)
                     {
                         MessageBox.Show(er.Message);
+                        Environment.Exit(-1);
                     }
                     CTe.infCte.ide.cCT = aleatorio.Substring(aleatorio.Length - 8, 8);
                 }
@@ -718,6 +724,7 @@ namespace Integrador_CTe
                     catch (Exception er)
                     {
                         MessageBox.Show(er.Message);
+                        Environment.Exit(-1);
                     }
                     CTe.infCte.ide.cCT = aleatorio.Substring(aleatorio.Length - 8, 8);
                 }
@@ -1004,7 +1011,7 @@ namespace Integrador_CTe
                     try
                     {
                         // Up to 100 entries fit, the size set at IDE. A failure shows a message
-                        // and parsing goes on with the next line.
+                        // and ends the run.
                         pos_pgtoVinc++;
                         CTe.infCte.pgtoVinc[pos_pgtoVinc] = new TPagamentoRTC();
                         CTe.infCte.pgtoVinc[pos_pgtoVinc].nPag = TestaNulo(campo[1]);
@@ -1016,6 +1023,7 @@ namespace Integrador_CTe
                     catch (Exception er)
                     {
                         MessageBox.Show(er.Message);
+                        Environment.Exit(-1);
                     }
                 }
 
@@ -1457,9 +1465,8 @@ namespace Integrador_CTe
                 // Modalidade Aéreo (Perigo)
                 if (campo[0].ToUpper() == "AEREOPERI")
                 {
-                    // This line does not refresh infModal.Any. Its entries appear only if a later
-                    // CINFMANU or TARIFA line regenerates the snapshot. A new AEREO line
-                    // replaces the array with an empty one.
+                    // Each line refreshes infModal.Any, so it follows NATCARGA and TARIFA, as in
+                    // the schema. A new AEREO line replaces the array with an empty one.
                     pos_periAereo++;
                     aereoClass.peri[pos_periAereo] = new aereoPeri();
                     aereoClass.peri[pos_periAereo].nONU = TestaNulo(campo[1]);
@@ -1467,6 +1474,7 @@ namespace Integrador_CTe
                     aereoClass.peri[pos_periAereo].infTotAP = new aereoPeriInfTotAP();
                     aereoClass.peri[pos_periAereo].infTotAP.qTotProd = TestaNulo(campo[3]);
                     aereoClass.peri[pos_periAereo].infTotAP.uniAP = (aereoPeriInfTotAPUniAP)Enum.Parse(typeof(aereoPeriInfTotAPUniAP), campo[4]);
+                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Modal Aquaviário

@@ -174,6 +174,9 @@ namespace Integrador_CTe
             catch (Exception excecao)
             {
                 MessageBox.Show(excecao.Message + "\r\n" + excecao.InnerException);
+                //Sem o XML completo não há documento a devolver
+                textWritter.Close();
+                return null;
             }
             //Fecha o arquivo de XML
             textWritter.Close();
@@ -236,7 +239,9 @@ namespace Integrador_CTe
                 }
                 catch (Exception excecao)
                 {
+                    //Um XML que não pôde ser assinado ou validado não é devolvido
                     MessageBox.Show(excecao.Message);
+                    xmlCTe = null;
                 }
             }
 
@@ -288,6 +293,8 @@ namespace Integrador_CTe
             catch (Exception excecao)
             {
                 MessageBox.Show(excecao.Message);
+                // Without a computed signature there is nothing to append.
+                throw;
             }
 
             // Get the XML representation of the signature and save
@@ -402,8 +409,16 @@ namespace Integrador_CTe
             ArquivoTexto.WriteLine("");
             QuantAvisos = 0;
             QuantErros = 0;
-            Xml.Schemas.Add("http://www.portalfiscal.inf.br/cte", this.XMLSchema);
-            Xml.Validate(new ValidationEventHandler(ValidationEventHandler));
+            try
+            {
+                Xml.Schemas.Add("http://www.portalfiscal.inf.br/cte", this.XMLSchema);
+                Xml.Validate(new ValidationEventHandler(ValidationEventHandler));
+            }
+            catch
+            {
+                ArquivoTexto.Close();
+                throw;
+            }
             ArquivoTexto.WriteLine("");
             ArquivoTexto.WriteLine("Quantidade de Erros encontrados.: " + QuantErros.ToString());
             ArquivoTexto.WriteLine("Quantidade de Avisos encontrados: " + QuantAvisos.ToString());

@@ -2398,7 +2398,7 @@ namespace Integrador_CTe {
             }
         }
         
-        private string infaquaPortoEmbarque {
+        public string infaquaPortoEmbarque {
             get {
                 if ((this.infaquaPortoEmbarqueField == null)) {
                     return "";

@@ -11,7 +11,7 @@ namespace Integrador_CTe {
         
         private string numeroContainerField;
         
-        private string numeroContainer {
+        public string numeroContainer {
             get {
                 if ((this.numeroContainerField == null)) {
                     return "";

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml;
 using Integrador_CTe;
@@ -73,20 +74,23 @@ namespace Integrador.Tests
             }
         }
 
+        /// <summary>elemento: one that the batch's last modal or RTC line puts in the CT-e.</summary>
         [Theory]
-        [InlineData("lote-aereo.txt")]
-        [InlineData("lote-aquav.txt")]
-        [InlineData("lote-ferrov.txt")]
-        [InlineData("lote-multimodal.txt")]
-        [InlineData("lote-duto.txt")]
-        [InlineData("lote-rtc.txt")]
-        public void OutrosModaisEGruposRTCSaoAutorizados(string arquivo)
+        [InlineData("lote-aereo.txt", "nONU")]
+        [InlineData("lote-aquav.txt", "xBalsa")]
+        [InlineData("lote-ferrov.txt", "fluxo")]
+        [InlineData("lote-multimodal.txt", "COTM")]
+        [InlineData("lote-duto.txt", "dIni")]
+        [InlineData("lote-rtc.txt", "gIBSCBS")]
+        public void OutrosModaisEGruposRTCSaoAutorizados(string arquivo, string elemento)
         {
             using (var programa = new Programa(sefaz))
             {
                 string[] b = programa.Enviar(programa.Lote(arquivo, NovoNumero()));
                 Assert.Equal("100", b[8]);
-                Assert.Equal("", Ambiente.Validar(Path.Combine(programa.Dia(programa.XmlRemessa), b[6] + "_v4.00-procCTe.xml"), "procCTe_v4.00.xsd"));
+                string proc = Path.Combine(programa.Dia(programa.XmlRemessa), b[6] + "_v4.00-procCTe.xml");
+                Assert.Equal("", Ambiente.Validar(proc, "procCTe_v4.00.xsd"));
+                Assert.Contains("<" + elemento + ">", File.ReadAllText(proc));
             }
         }
 
@@ -102,6 +106,22 @@ namespace Integrador.Tests
                 Assert.Contains("CFOP", File.ReadAllText(Path.Combine(programa.TxtRetorno, "erros.txt")));
                 Assert.False(File.Exists(Path.Combine(programa.TxtRetorno, lote)));
                 Assert.Empty(Directory.GetFiles(programa.XmlRemessa, "*-procCTe.xml", SearchOption.AllDirectories));
+            }
+        }
+
+        [Fact]
+        public void CTeQueNaoPodeSerAssinadoNaoEEnviado()
+        {
+            using (var programa = new Programa(sefaz))
+            {
+                // The certificate without its private key: the signature cannot be computed.
+                string cer = Path.Combine(programa.Pasta, "Data", "certificado.cer");
+                File.WriteAllBytes(cer, new X509Certificate2(programa.Config.ArqCertificadoDigital, "1234").Export(X509ContentType.Cert));
+                programa.Config.ArqCertificadoDigital = cer;
+                string lote = programa.Lote("lote-rodo.txt", NovoNumero());
+                programa.DispensarAvisos = true;
+                Assert.True(programa.Rodar(60, "/recepcao", lote));
+                Assert.False(File.Exists(Path.Combine(programa.TxtRetorno, lote)));
             }
         }
 
