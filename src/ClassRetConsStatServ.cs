@@ -34,6 +34,8 @@ namespace Integrador_CTe.ClassRetConsStatServ {
         
         private string cStatField;
         
+        private string cNPJField;
+        
         /// <remarks/>
         public string cStat {
             get {
@@ -41,6 +43,16 @@ namespace Integrador_CTe.ClassRetConsStatServ {
             }
             set {
                 this.cStatField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CNPJ {
+            get {
+                return this.cNPJField;
+            }
+            set {
+                this.cNPJField = value;
             }
         }
     }

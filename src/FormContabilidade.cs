@@ -552,7 +552,7 @@ namespace Integrador_CTe
                                 strArqProc = PastaGravacao + "\\" + lstArquivos[i].Substring(lstArquivos[i].Length - 32);
                                 if(this.CNPJCont != null && this.CNPJCont.Trim() != "")
                                 {
-                                    if (this.CNPJCont == cnpjDest)
+                                    if (this.CNPJCont == objProcCt.CTe.infCte.dest.Item)
                                     {
                                         try
                                         {
@@ -637,7 +637,8 @@ namespace Integrador_CTe
                                     // so this test sends every unfiltered run to the else branch.
                                     if (this.CNPJCont != null && this.CNPJCont.Trim() != "")
                                     {
-                                        if (this.CNPJCont == cnpjDest)
+                                        // An inutilization names only its issuer's CNPJ.
+                                        if (this.CNPJCont == objProcInutCt.infInut.CNPJ)
                                         {
                                             try
                                             {

@@ -192,6 +192,7 @@ namespace Integrador_CTe
                 linhas.Add(value[0] + "|" + value[2] + "|" + value[3] + "|" + value[4] + "|");
                 linha = sr.ReadLine();
             }
+            sr.Close();
 
             if (Comando.ToLower() == "/cce")
             {

@@ -106,6 +106,7 @@ namespace Integrador_CTe
 
                 s = arquivo.ReadLine();
             }
+            arquivo.Close();
 
             //Envia o E-Mail
             Rotinas.EnviaEmailAutorizacao(Dados, true);

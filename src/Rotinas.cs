@@ -1174,7 +1174,11 @@ namespace Integrador_CTe
                 if (TipoDacte == TTipoDacte.CCe)
                 {
                     Pdf.Title = "CCE";
-                    relat.Export(Pdf, Path.ChangeExtension(pdfevento, "pdf"));
+                    //Sem o arquivo do evento não há CC-e a exportar
+                    if (pdfevento != null)
+                    {
+                        relat.Export(Pdf, Path.ChangeExtension(pdfevento, "pdf"));
+                    }
                 }
                 else
                 {
@@ -1238,7 +1242,8 @@ namespace Integrador_CTe
                     store.Open(OpenFlags.ReadOnly);
                     colecao = store.Certificates;
                     colecao = colecao.Find(X509FindType.FindByKeyUsage, X509KeyUsageFlags.DigitalSignature, false);
-                    if (Program.Config.UsarPFX == false)
+                    //Sem certificado configurado, o usuário escolhe um do repositório
+                    if (Certificado == null || Certificado.Trim() == "")
                     {
                         certificadoRepositorio = SelecionarCertificado();
                     }
@@ -1475,15 +1480,15 @@ namespace Integrador_CTe
                         MailAddress De = new MailAddress(Program.Config.EmailRemetente);
                         email.From = De;
                         email.Subject = Program.Config.AssuntoAutorizacao + " CTE No. " + cteproc.CTe.infCte.ide.nCT + " " +
-                        cteproc.CTe.infCte.emit.xNome.Substring(0, cteproc.CTe.infCte.emit.xNome.IndexOf(" ")) + " " +
-                        cteproc.CTe.infCte.rem.xNome.Substring(0, cteproc.CTe.infCte.rem.xNome.IndexOf(" ")) + " " +
-                        cteproc.CTe.infCte.dest.xNome.Substring(0, cteproc.CTe.infCte.dest.xNome.IndexOf(" "));
+                        cteproc.CTe.infCte.emit.xNome.Split(' ')[0] + " " +
+                        (cteproc.CTe.infCte.rem?.xNome ?? "").Split(' ')[0] + " " +
+                        (cteproc.CTe.infCte.dest?.xNome ?? "").Split(' ')[0];
                         email.Body = "<table width=\"100%\" border=\"1\"><tr><td align=\"center\">";
                         email.Body += "<i>ID da CTe:</i><b> " + WebUtility.HtmlEncode(cteproc.protCTe.infProt.chCTe) + "</b>" +
                                      "<br><i>Protocolo de Autoriza&ccedil;&atilde;o:</i><b> " + WebUtility.HtmlEncode(cteproc.protCTe.infProt.nProt) + "</b>" +
                                      "<br><i>Emitente:</i><b> " + WebUtility.HtmlEncode(cteproc.CTe.infCte.emit.xNome) + "</b>" +
-                                     "<br><i>Remetente:</i><b> " + WebUtility.HtmlEncode(cteproc.CTe.infCte.rem.xNome) + "</b>" +
-                                     "<br><i>Destinat&aacute;rio:</i><b> " + WebUtility.HtmlEncode(cteproc.CTe.infCte.dest.xNome) + "</b>";
+                                     "<br><i>Remetente:</i><b> " + WebUtility.HtmlEncode(cteproc.CTe.infCte.rem?.xNome) + "</b>" +
+                                     "<br><i>Destinat&aacute;rio:</i><b> " + WebUtility.HtmlEncode(cteproc.CTe.infCte.dest?.xNome) + "</b>";
                         if (pdfccl != null)
                         {
                             email.Body += "<br><br><b>*** NFe CORRIGIDA POR CCe ***</b>" +
@@ -1552,6 +1557,8 @@ namespace Integrador_CTe
                         {
                             MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + email.To.ToString() + "\n\ncom a seguinte mensagem: \n\n" + ex.Message);
                         }
+                        //Libera os arquivos anexados
+                        email.Dispose();
                     }
                 }
             }
@@ -1572,6 +1579,8 @@ namespace Integrador_CTe
 
                     ClassCte.TCTe cancctr = new ClassCte.TCTe();
                     cancctr = BuscaCTe(ListaEmail[i]);
+                    //CT-e não encontrada (BuscaCTe já avisou): não há a quem enviar
+                    if (cancctr.infCte == null) continue;
 
                     MailMessage email = new MailMessage();
 
@@ -1694,6 +1703,8 @@ namespace Integrador_CTe
                         {
                             MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + email.To.ToString() + "\n\ncom a seguinte mensagem: \n\n" + ex.Message);
                         }
+                        //Libera os arquivos anexados
+                        email.Dispose();
                     }
                 }
 
@@ -1716,6 +1727,8 @@ namespace Integrador_CTe
 
                     ClassCte.TCTe cancctr = new ClassCte.TCTe();
                     cancctr = BuscaCTe(chCTe);
+                    //CT-e não encontrada (BuscaCTe já avisou): não há a quem enviar
+                    if (cancctr.infCte == null) continue;
 
                     MailMessage email = new MailMessage();
 
@@ -1838,6 +1851,8 @@ namespace Integrador_CTe
                         {
                             MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + email.To.ToString() + "\n\ncom a seguinte mensagem: \n\n" + ex.Message);
                         }
+                        //Libera os arquivos anexados
+                        email.Dispose();
                     }
 
                 }

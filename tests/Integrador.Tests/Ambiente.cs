@@ -92,6 +92,10 @@ namespace Integrador.Tests
         public string XmlRemessa => Path.Combine(Pasta, "xmlrem");
         public string XmlRetorno => Path.Combine(Pasta, "xmlret");
         public string Proxy;
+        /// <summary>XDG_CONFIG_HOME of the runs: Mono keeps the user's certificate store under it.</summary>
+        public string RepositorioCertificados;
+        /// <summary>The exit code of the last run that ended by itself (255 after Environment.Exit(-1), 1 after a crash).</summary>
+        public int Saida;
 
         public Programa(Sefaz sefaz)
         {
@@ -165,13 +169,18 @@ namespace Integrador.Tests
             info.EnvironmentVariables["TZ"] = "America/Sao_Paulo";
             if (Proxy != null)
                 info.EnvironmentVariables["http_proxy"] = Proxy;
+            if (RepositorioCertificados != null)
+                info.EnvironmentVariables["XDG_CONFIG_HOME"] = RepositorioCertificados;
             using (var p = Process.Start(info))
             {
                 int passo = DispensarAvisos ? 3000 : segundos * 1000;
                 for (int espera = 0; espera < segundos * 1000; espera += passo)
                 {
                     if (p.WaitForExit(passo))
+                    {
+                        Saida = p.ExitCode;
                         return true;
+                    }
                     if (DispensarAvisos)
                         Process.Start("xdotool", "key Return").WaitForExit();
                 }

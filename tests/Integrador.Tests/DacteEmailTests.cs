@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Serialization;
@@ -120,13 +121,24 @@ namespace Integrador.Tests
             {
                 smtp.Configurar(programa.Config);
                 programa.Config.EnviarDactePDF = true;
-                string[] b = programa.Autorizar();
+                // An emitter whose name is one word.
+                string[] b = programa.Enviar(programa.Lote("lote-rodo.txt", RecepcaoTests.NovoNumero(), "EMIT", 5, "TRANSTESTE"));
+                Assert.Equal("100", b[8]);
                 Assert.Empty(smtp.Mensagens);
+                // The certificate now comes from the user's store, named by its subject (UsarPFX false).
+                programa.RepositorioCertificados = Path.Combine(programa.Pasta, "config");
+                var certmgr = new ProcessStartInfo("certmgr", "-add -c -p 1234 My \"" + programa.Config.ArqCertificadoDigital + "\"") { UseShellExecute = false };
+                certmgr.EnvironmentVariables["XDG_CONFIG_HOME"] = programa.RepositorioCertificados;
+                Process.Start(certmgr).WaitForExit();
+                programa.Config.UsarPFX = false;
+                programa.Config.ArqCertificadoDigital = new X509Certificate2(programa.Config.ArqCertificadoDigital, "1234").SubjectName.Name;
+                programa.GravarConfig();
                 File.WriteAllLines(Path.Combine(programa.TxtRemessa, "email.txt"), new[] { b[4] + "|Cliente@Exemplo.com.br|" + Proc(programa, b) + "|N|N" });
                 Assert.True(programa.Rodar(60, "/email", "email.txt"));
 
                 string m = smtp.Mensagens.Single();
                 Assert.Matches("(?m)^To: cliente@exemplo.com.br\r?$", m);
+                Assert.Contains(" TRANSTESTE CTE CTE", m);
                 Assert.Contains(b[6], m);
                 string nome = b[6] + "_v4.00-procCTe";
                 Assert.Equal(new[] { nome + ".xml", nome + ".pdf" }, Smtp.Anexos(m));
@@ -165,6 +177,22 @@ namespace Integrador.Tests
                 Partes(m[2]);
                 Assert.Contains("CANCELADA", m[2]);
                 Assert.Equal(new[] { b[6] + "_v4.00-procCTe.xml", evento }, Smtp.Anexos(m[2]));
+            }
+        }
+
+        [Fact]
+        public void CancelamentoDeCTeForaDasPastasTerminaSemEmail()
+        {
+            using (var programa = new Programa(sefaz))
+            {
+                string[] b = programa.Autorizar();
+                programa.Config.EnviarEmails = true;
+                programa.GravarConfig();
+                // The CT-e is not in the dated folders: BuscaCTe's message is dismissed and nobody gets mail.
+                File.Delete(Path.Combine(programa.Dia(programa.XmlRemessa), b[4] + "-cte.xml"));
+                programa.DispensarAvisos = true;
+                Assert.Equal("135", EventosTests.Rodar(programa, "ID110111" + b[4] + "001", "/cancelamento", b[4], b[6], "Frete lancado em duplicidade")[5]);
+                Assert.Equal(255, programa.Saida);
             }
         }
 
