@@ -74,7 +74,7 @@ namespace Integrador.Tests
             }
         }
 
-        /// <summary>elemento: one that the batch's last modal or RTC line puts in the CT-e.</summary>
+        /// <summary>elemento: one that the batch's modal or RTC lines put in the CT-e (aereo: AEREOPERI, after TARIFA).</summary>
         [Theory]
         [InlineData("lote-aereo.txt", "nONU")]
         [InlineData("lote-aquav.txt", "xBalsa")]
