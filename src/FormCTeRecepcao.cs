@@ -65,7 +65,7 @@ namespace Integrador_CTe
             int pos_ObsCont = -1;
             int pos_ObsFisco = -1;
             int pos_autXML = -1;
-            int pos_AutXML = -1;
+            int pos_infCteItem = -1;
             int pos_pass = -1;
             int pos_Comp = -1;
             int pos_Q = -1;
@@ -104,7 +104,7 @@ namespace Integrador_CTe
 
             // These flags tie each seal line to whether the unit line just before it was actually
             // created.
-            bool UnidTrasp = false;
+            bool UnidTransp = false;
             bool UnidCarga = false;
 
             // The logo is loaded only when a path is configured; a blank setting leaves the
@@ -769,7 +769,7 @@ namespace Integrador_CTe
                     (CTe.infCte.imp.ICMS.Item as TImpICMS00).vICMS = TestaNulo(campo[4]);
                 }
 
-                // ICMS Isento
+                // ICMS com redução da base de cálculo
                 if (campo[0].ToUpper() == "ICMS20")
                 {
                     CTe.infCte.imp.ICMS.Item = new TImpICMS20();
@@ -781,7 +781,7 @@ namespace Integrador_CTe
 
                 }
 
-                // ICMS ST
+                // ICMS isento, não tributado ou diferido
                 if (campo[0].ToUpper() == "ICMS45")
                 {
                     CTe.infCte.imp.ICMS.Item = new TImpICMS45();
@@ -1037,66 +1037,66 @@ namespace Integrador_CTe
                     // Substring(3, 44) strips the "CTe" prefix to pass the bare key. infCTeSupl
                     // must already exist, which the IDE block provides.
                     CTe.infCTeSupl.qrCodCTe = Rotinas.MontaQrCode(Rotinas.GetXmlEnumAttribute(CTe.infCte.ide.cUF), CTe.infCte.Id.Substring(3, 44), Rotinas.GetXmlEnumAttribute(CTe.infCte.ide.tpAmb));
-                    // pos_AutXML selects the slot in the five-slot infCte.Items and is shared with
-                    // INFCTECOMP. Every later block casts Items[pos_AutXML] to
+                    // pos_infCteItem selects the slot in the five-slot infCte.Items and is shared with
+                    // INFCTECOMP. Every later block casts Items[pos_infCteItem] to
                     // TCTeInfCteInfCTeNorm, so they all expect this slot to hold a normal-CT-e
                     // entry.
-                    pos_AutXML++;
-                    CTe.infCte.Items[pos_AutXML] = new TCTeInfCteInfCTeNorm();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).veicNovos = new TCTeInfCteInfCTeNormVeicNovos[100];
+                    pos_infCteItem++;
+                    CTe.infCte.Items[pos_infCteItem] = new TCTeInfCteInfCTeNorm();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).veicNovos = new TCTeInfCteInfCTeNormVeicNovos[100];
                 }
 
                 // INFCARGA and every other normal-CT-e child below need INFCTENORM first.
                 if (campo[0].ToUpper() == "INFCARGA")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga = new TCTeInfCteInfCTeNormInfCarga();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.vCarga = TestaNulo(campo[1]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.proPred = TestaNulo(campo[2]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.xOutCat = TestaNulo(campo[3]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.vCargaAverb = TestaNulo(campo[4]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.infQ = new TCTeInfCteInfCTeNormInfCargaInfQ[100];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga = new TCTeInfCteInfCTeNormInfCarga();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.vCarga = TestaNulo(campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.proPred = TestaNulo(campo[2]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.xOutCat = TestaNulo(campo[3]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.vCargaAverb = TestaNulo(campo[4]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.infQ = new TCTeInfCteInfCTeNormInfCargaInfQ[100];
                 }
 
                 // infQ holds 100 entries, and its counter is never reset.
                 if (campo[0].ToUpper() == "INFQ")
                 {
                     pos_Q++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.infQ[pos_Q] = new TCTeInfCteInfCTeNormInfCargaInfQ();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.infQ[pos_Q].cUnid = (TCTeInfCteInfCTeNormInfCargaInfQCUnid)Enum.Parse(typeof(TCTeInfCteInfCTeNormInfCargaInfQCUnid), campo[1]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.infQ[pos_Q].tpMed = TestaNulo(campo[2]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCarga.infQ[pos_Q].qCarga = TestaNulo(campo[3]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.infQ[pos_Q] = new TCTeInfCteInfCTeNormInfCargaInfQ();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.infQ[pos_Q].cUnid = (TCTeInfCteInfCTeNormInfCargaInfQCUnid)Enum.Parse(typeof(TCTeInfCteInfCTeNormInfCargaInfQCUnid), campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.infQ[pos_Q].tpMed = TestaNulo(campo[2]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCarga.infQ[pos_Q].qCarga = TestaNulo(campo[3]);
                 }
 
                 // INFNF, INFNFE and INFOUTROS share this single 100-slot list through pos_NF, so
                 // their entries stay in file order.
                 if (campo[0].ToUpper() == "INFDOC")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc = new TCTeInfCteInfCTeNormInfDoc();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items = new object[100];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc = new TCTeInfCteInfCTeNormInfDoc();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items = new object[100];
                 }
 
                 // Informações da nota fiscal
                 if (campo[0].ToUpper() == "INFNF")
                 {
                     pos_NF++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] = new TCTeInfCteInfCTeNormInfDocInfNF();
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nRoma = TestaNulo(campo[1]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nPed = TestaNulo(campo[2]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).mod = (Integrador_CTe.ClassCte.TModNF)Enum.Parse(typeof(Integrador_CTe.ClassCte.TModNF), campo[3]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).serie = TestaNulo(campo[4]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nDoc = TestaNulo(campo[5]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).dEmi = TestaNulo(campo[6]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vBC = TestaNulo(campo[7]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vICMS = TestaNulo(campo[8]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vBCST = TestaNulo(campo[9]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vST = TestaNulo(campo[10]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vProd = TestaNulo(campo[11]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vNF = TestaNulo(campo[12]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nCFOP = TestaNulo(campo[13]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nPeso = TestaNulo(campo[14]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).dPrev = TestaNulo(campo[16]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] = new TCTeInfCteInfCTeNormInfDocInfNF();
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nRoma = TestaNulo(campo[1]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nPed = TestaNulo(campo[2]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).mod = (Integrador_CTe.ClassCte.TModNF)Enum.Parse(typeof(Integrador_CTe.ClassCte.TModNF), campo[3]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).serie = TestaNulo(campo[4]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nDoc = TestaNulo(campo[5]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).dEmi = TestaNulo(campo[6]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vBC = TestaNulo(campo[7]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vICMS = TestaNulo(campo[8]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vBCST = TestaNulo(campo[9]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vST = TestaNulo(campo[10]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vProd = TestaNulo(campo[11]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).vNF = TestaNulo(campo[12]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nCFOP = TestaNulo(campo[13]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).nPeso = TestaNulo(campo[14]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).dPrev = TestaNulo(campo[16]);
 
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items = new object[100];
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items = new object[100];
                     // Unit and seal counters restart for each NF, so its first unit lands at index
                     // 0. The NFe and Outros blocks keep their own sets of counters.
                     pos_NFInfUnidTransp = -1;
@@ -1110,62 +1110,62 @@ namespace Integrador_CTe
                 if (campo[0].ToUpper() == "INFNFINFUNIDTRANSP")
                 {
                     pos_NFInfUnidTransp++;
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] = new TUnidadeTransp();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).tpUnidTransp = (TtipoUnidTransp)Enum.Parse(typeof(TtipoUnidTransp), campo[1]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).idUnidTransp = TestaNulo(campo[2]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).qtdRat = TestaNulo(campo[3]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).lacUnidTransp = new TUnidadeTranspLacUnidTransp[100];
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga = new TUnidCarga[100];
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] = new TUnidadeTransp();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).tpUnidTransp = (TtipoUnidTransp)Enum.Parse(typeof(TtipoUnidTransp), campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).idUnidTransp = TestaNulo(campo[2]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).qtdRat = TestaNulo(campo[3]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).lacUnidTransp = new TUnidadeTranspLacUnidTransp[100];
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga = new TUnidCarga[100];
                 }
 
                 if (campo[0].ToUpper() == "INFNFINFUNIDTRANSPLAC")
                 {
                     pos_NFInfUnidTransplac++;
-                    ((((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_NFInfUnidTransplac]) = new TUnidadeTranspLacUnidTransp();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_NFInfUnidTransplac].nLacre = TestaNulo(campo[1]);
+                    ((((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_NFInfUnidTransplac]) = new TUnidadeTranspLacUnidTransp();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_NFInfUnidTransplac].nLacre = TestaNulo(campo[1]);
                 }
 
                 if (campo[0].ToUpper() == "INFNFINFUNIDTRANSPINFUNIDCARGA")
                 {
                     // The flag gates the seal lines that follow. A unit line with a blank type is
                     // skipped, and so are its seal lines.
-                    UnidTrasp = false;
+                    UnidTransp = false;
                     if (campo[1].Trim() != "")
                     {
                         // This counter restarts only at INFNF, so within one NF it keeps growing
                         // across transport units.
                         pos_NFInfUnidTranspInfUnidCarga++;
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga] = new TUnidCarga();
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].idUnidCarga = TestaNulo(campo[2]);
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].qtdRat = TestaNulo(campo[3]);
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].lacUnidCarga = new TUnidCargaLacUnidCarga[100];
-                        UnidTrasp = true;
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga] = new TUnidCarga();
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].idUnidCarga = TestaNulo(campo[2]);
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].qtdRat = TestaNulo(campo[3]);
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].lacUnidCarga = new TUnidCargaLacUnidCarga[100];
+                        UnidTransp = true;
                     }
                 }
 
                 if (campo[0].ToUpper() == "INFNFINFUNIDTRANSPINFUNIDCARGALAC")
                 {
-                    if (UnidTrasp)
+                    if (UnidTransp)
                     {
                         pos_NFInfUnidTranspInfUnidCargaLac++;
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].lacUnidCarga[pos_NFInfUnidTranspInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].lacUnidCarga[pos_NFInfUnidTranspInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].lacUnidCarga[pos_NFInfUnidTranspInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFInfUnidTranspInfUnidCarga].lacUnidCarga[pos_NFInfUnidTranspInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
                     }
                 }
 
                 if (campo[0].ToUpper() == "INFNFINFUNIDCARGA")
                 {
-                    // Same gating as UnidTrasp: a blank type skips the unit and its seals.
+                    // Same gating as UnidTransp: a blank type skips the unit and its seals.
                     UnidCarga = false;
                     if (campo[1].Trim() != "")
                     {
                         pos_NFInfUnidCarga++;
-                        ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] = new TUnidCarga();
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).idUnidCarga = TestaNulo(campo[2]);
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).qtdRat = TestaNulo(campo[3]);
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).lacUnidCarga = new TUnidCargaLacUnidCarga[100];
+                        ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] = new TUnidCarga();
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).idUnidCarga = TestaNulo(campo[2]);
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).qtdRat = TestaNulo(campo[3]);
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).lacUnidCarga = new TUnidCargaLacUnidCarga[100];
                         UnidCarga = true;
                     }
                 }
@@ -1175,8 +1175,8 @@ namespace Integrador_CTe
                     if (UnidCarga)
                     {
                         pos_NFInfUnidCargaLac++;
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_NFInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
-                        (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_NFInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_NFInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
+                        (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNF).Items[pos_NFInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_NFInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
                     }
                 }
 
@@ -1184,11 +1184,11 @@ namespace Integrador_CTe
                 if (campo[0].ToUpper() == "INFNFE")
                 {
                     pos_NF++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] = new TCTeInfCteInfCTeNormInfDocInfNFe();
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).chave = TestaNulo(campo[1]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).PIN = TestaNulo(campo[2]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).dPrev = TestaNulo(campo[3]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items = new object[100];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] = new TCTeInfCteInfCTeNormInfDocInfNFe();
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).chave = TestaNulo(campo[1]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).PIN = TestaNulo(campo[2]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).dPrev = TestaNulo(campo[3]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items = new object[100];
                     pos_NFEInfUnidTransp = -1;
                     pos_NFEInfUnidTransplac = -1;
                     pos_NFEInfUnidTranspInfUnidCarga = -1;
@@ -1200,19 +1200,19 @@ namespace Integrador_CTe
                 if (campo[0].ToUpper() == "INFNFEINFUNIDTRANSP")
                 {
                     pos_NFEInfUnidTransp++;
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] = new TUnidadeTransp();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).tpUnidTransp = (TtipoUnidTransp)Enum.Parse(typeof(TtipoUnidTransp), campo[1]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).idUnidTransp = TestaNulo(campo[2]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).qtdRat = TestaNulo(campo[3]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).lacUnidTransp = new TUnidadeTranspLacUnidTransp[100];
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga = new TUnidCarga[100];
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] = new TUnidadeTransp();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).tpUnidTransp = (TtipoUnidTransp)Enum.Parse(typeof(TtipoUnidTransp), campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).idUnidTransp = TestaNulo(campo[2]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).qtdRat = TestaNulo(campo[3]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).lacUnidTransp = new TUnidadeTranspLacUnidTransp[100];
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga = new TUnidCarga[100];
                 }
 
                 if (campo[0].ToUpper() == "INFNFEINFUNIDTRANSPLAC")
                 {
                     pos_NFEInfUnidTransplac++;
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_NFEInfUnidTransplac] = new TUnidadeTranspLacUnidTransp();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_NFEInfUnidTransplac].nLacre = TestaNulo(campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_NFEInfUnidTransplac] = new TUnidadeTranspLacUnidTransp();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_NFEInfUnidTransplac].nLacre = TestaNulo(campo[1]);
                 }
 
                 // The tag is matched literally as INFNFEINFEUNIDTRANSPINFUNIDCARGA. The NFe unit
@@ -1220,49 +1220,49 @@ namespace Integrador_CTe
                 if (campo[0].ToUpper() == "INFNFEINFEUNIDTRANSPINFUNIDCARGA")
                 {
                     pos_NFEInfUnidTranspInfUnidCarga++;
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga] = new TUnidCarga();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].idUnidCarga = TestaNulo(campo[2]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].qtdRat = TestaNulo(campo[3]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].lacUnidCarga = new TUnidCargaLacUnidCarga[100];
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga] = new TUnidCarga();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].idUnidCarga = TestaNulo(campo[2]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].qtdRat = TestaNulo(campo[3]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].lacUnidCarga = new TUnidCargaLacUnidCarga[100];
                 }
 
                 if (campo[0].ToUpper() == "INFNFEINFUNIDTRANSPINFUNIDCARGALAC")
                 {
                     pos_NFEInfUnidTranspInfUnidCargaLac++;
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].lacUnidCarga[pos_NFEInfUnidTranspInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].lacUnidCarga[pos_NFEInfUnidTranspInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].lacUnidCarga[pos_NFEInfUnidTranspInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_NFEInfUnidTranspInfUnidCarga].lacUnidCarga[pos_NFEInfUnidTranspInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
                 }
 
                 if (campo[0].ToUpper() == "INFNFEINFUNIDCARGA")
                 {
                     pos_NFEInfUnidCarga++;
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] = new TUnidCarga();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).idUnidCarga = TestaNulo(campo[2]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).qtdRat = TestaNulo(campo[3]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).lacUnidCarga = new TUnidCargaLacUnidCarga[100];
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] = new TUnidCarga();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).idUnidCarga = TestaNulo(campo[2]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).qtdRat = TestaNulo(campo[3]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).lacUnidCarga = new TUnidCargaLacUnidCarga[100];
                 }
 
                 if (campo[0].ToUpper() == "INFNFEINFUNIDCARGALAC")
                 {
                     pos_NFEInfUnidCargaLac++;
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_NFEInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_NFEInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_NFEInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfNFe).Items[pos_NFEInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_NFEInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
                 }
 
                 // Informações de outros documentos
                 if (campo[0].ToUpper() == "INFOUTROS")
                 {
                     pos_NF++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] = new TCTeInfCteInfCTeNormInfDocInfOutros();
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).tpDoc = (TCTeInfCteInfCTeNormInfDocInfOutrosTpDoc)Enum.Parse(typeof(TCTeInfCteInfCTeNormInfDocInfOutrosTpDoc), campo[1]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).descOutros = TestaNulo(campo[2]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).nDoc = TestaNulo(campo[3]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).dEmi = TestaNulo(campo[4]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).vDocFisc = TestaNulo(campo[5]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).dPrev = TestaNulo(campo[6]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items = new object[100];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] = new TCTeInfCteInfCTeNormInfDocInfOutros();
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).tpDoc = (TCTeInfCteInfCTeNormInfDocInfOutrosTpDoc)Enum.Parse(typeof(TCTeInfCteInfCTeNormInfDocInfOutrosTpDoc), campo[1]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).descOutros = TestaNulo(campo[2]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).nDoc = TestaNulo(campo[3]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).dEmi = TestaNulo(campo[4]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).vDocFisc = TestaNulo(campo[5]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).dPrev = TestaNulo(campo[6]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items = new object[100];
                     pos_OutrosInfUnidTransp = -1;
                     pos_OutrosInfUnidTransplac = -1;
                     pos_OutrosInfUnidTranspInfUnidCarga = -1;
@@ -1273,60 +1273,60 @@ namespace Integrador_CTe
                 if (campo[0].ToUpper() == "INFOUTROSINFUNIDTRANSP")
                 {
                     pos_OutrosInfUnidTransp++;
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] = new TUnidadeTransp();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).tpUnidTransp = (TtipoUnidTransp)Enum.Parse(typeof(TtipoUnidTransp), campo[1]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).idUnidTransp = TestaNulo(campo[2]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).qtdRat = TestaNulo(campo[3]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).lacUnidTransp = new TUnidadeTranspLacUnidTransp[100];
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga = new TUnidCarga[100];
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] = new TUnidadeTransp();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).tpUnidTransp = (TtipoUnidTransp)Enum.Parse(typeof(TtipoUnidTransp), campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).idUnidTransp = TestaNulo(campo[2]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).qtdRat = TestaNulo(campo[3]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).lacUnidTransp = new TUnidadeTranspLacUnidTransp[100];
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga = new TUnidCarga[100];
                 }
 
                 if (campo[0].ToUpper() == "INFOUTROSINFUNIDTRANSPLAC")
                 {
                     pos_OutrosInfUnidTransplac++;
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_OutrosInfUnidTransplac] = new TUnidadeTranspLacUnidTransp();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_OutrosInfUnidTransplac].nLacre = TestaNulo(campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_OutrosInfUnidTransplac] = new TUnidadeTranspLacUnidTransp();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).lacUnidTransp[pos_OutrosInfUnidTransplac].nLacre = TestaNulo(campo[1]);
                 }
 
                 // The tag is matched literally as INFOUTROSINFEUNIDTRANSPINFUNIDCARGA.
                 if (campo[0].ToUpper() == "INFOUTROSINFEUNIDTRANSPINFUNIDCARGA")
                 {
                     pos_OutrosInfUnidTranspInfUnidCarga++;
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga] = new TUnidCarga();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].idUnidCarga = TestaNulo(campo[2]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].qtdRat = TestaNulo(campo[3]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].lacUnidCarga = new TUnidCargaLacUnidCarga[100];
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga] = new TUnidCarga();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].idUnidCarga = TestaNulo(campo[2]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].qtdRat = TestaNulo(campo[3]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].lacUnidCarga = new TUnidCargaLacUnidCarga[100];
                 }
 
                 if (campo[0].ToUpper() == "INFOUTROSINFUNIDTRANSPINFUNIDCARGALAC")
                 {
                     pos_OutrosInfUnidTranspInfUnidCargaLac++;
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].lacUnidCarga[pos_OutrosInfUnidTranspInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].lacUnidCarga[pos_OutrosInfUnidTranspInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].lacUnidCarga[pos_OutrosInfUnidTranspInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidTransp] as TUnidadeTransp).infUnidCarga[pos_OutrosInfUnidTranspInfUnidCarga].lacUnidCarga[pos_OutrosInfUnidTranspInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
                 }
 
                 if (campo[0].ToUpper() == "INFOUTROSINFUNIDCARGA")
                 {
                     pos_OutrosInfUnidCarga++;
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] = new TUnidCarga();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).idUnidCarga = TestaNulo(campo[2]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).qtdRat = TestaNulo(campo[3]);
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).lacUnidCarga = new TUnidCargaLacUnidCarga[100];
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] = new TUnidCarga();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).tpUnidCarga = (TtipoUnidCarga)Enum.Parse(typeof(TtipoUnidCarga), campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).idUnidCarga = TestaNulo(campo[2]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).qtdRat = TestaNulo(campo[3]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).lacUnidCarga = new TUnidCargaLacUnidCarga[100];
                 }
 
                 if (campo[0].ToUpper() == "INFOUTROSINFUNIDCARGALAC")
                 {
                     pos_OutrosInfUnidCargaLac++;
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_OutrosInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
-                    (((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_OutrosInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_OutrosInfUnidCargaLac] = new TUnidCargaLacUnidCarga();
+                    (((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infDoc.Items[pos_NF] as TCTeInfCteInfCTeNormInfDocInfOutros).Items[pos_OutrosInfUnidCarga] as TUnidCarga).lacUnidCarga[pos_OutrosInfUnidCargaLac].nLacre = TestaNulo(campo[1]);
                 }
 
                 // Documentos Anteriores
                 if (campo[0].ToUpper() == "DOCANT")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt = new TCTeInfCteInfCTeNormEmiDocAnt[100];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt = new TCTeInfCteInfCTeNormEmiDocAnt[100];
                 }
 
                 // Empresa emitente do documento original
@@ -1336,21 +1336,21 @@ namespace Integrador_CTe
                     // the idDocAnt counter, and each sender holds at most 2 idDocAnt groups.
                     pos_DocAnt++;
                     pos_idDocAnt = -1;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt] = new TCTeInfCteInfCTeNormEmiDocAnt();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt] = new TCTeInfCteInfCTeNormEmiDocAnt();
                     if (campo[1].Trim() != "")
                     {
-                        (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].Item = TestaNulo(campo[1]);
-                        (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].ItemElementName = Integrador_CTe.ClassCte.ItemChoiceType6.CNPJ;
+                        (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].Item = TestaNulo(campo[1]);
+                        (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].ItemElementName = Integrador_CTe.ClassCte.ItemChoiceType6.CNPJ;
                     }
                     else if (campo[2].Trim() != "")
                     {
-                        (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].Item = TestaNulo(campo[2]);
-                        (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].ItemElementName = Integrador_CTe.ClassCte.ItemChoiceType6.CPF;
+                        (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].Item = TestaNulo(campo[2]);
+                        (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].ItemElementName = Integrador_CTe.ClassCte.ItemChoiceType6.CPF;
                     }
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].IE = TestaNulo(campo[3]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].UF = (TUf)Enum.Parse(typeof(TUf), campo[4]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].xNome = TestaNulo(campo[5]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt = new TCTeInfCteInfCTeNormEmiDocAntIdDocAnt[2];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].IE = TestaNulo(campo[3]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].UF = (TUf)Enum.Parse(typeof(TUf), campo[4]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].xNome = TestaNulo(campo[5]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt = new TCTeInfCteInfCTeNormEmiDocAntIdDocAnt[2];
                 }
 
                 // Identificação do documento de transporte anterior
@@ -1360,41 +1360,41 @@ namespace Integrador_CTe
                     // Paper and electronic previous documents share one 100-slot Items list per
                     // idDocAnt, in file order.
                     pos_idDocAntItem = -1;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt] = new TCTeInfCteInfCTeNormEmiDocAntIdDocAnt();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items = new object[100];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt] = new TCTeInfCteInfCTeNormEmiDocAntIdDocAnt();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items = new object[100];
                 }
 
                 // Identificação do documento de transporte anterior em papel
                 if (campo[0].ToUpper() == "IDDOCANTPAP")
                 {
                     pos_idDocAntItem++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] = new TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap();
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).tpDoc = (TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPapTpDoc)Enum.Parse(typeof(TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPapTpDoc), campo[1]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).serie = TestaNulo(campo[2]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).subser = TestaNulo(campo[3]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).nDoc = TestaNulo(campo[4]);
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).dEmi = TestaNulo(campo[5]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] = new TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap();
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).tpDoc = (TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPapTpDoc)Enum.Parse(typeof(TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPapTpDoc), campo[1]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).serie = TestaNulo(campo[2]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).subser = TestaNulo(campo[3]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).nDoc = TestaNulo(campo[4]);
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntPap).dEmi = TestaNulo(campo[5]);
                 }
 
                 // Identificação de documento de transporte anterior eletrônico
                 if (campo[0].ToUpper() == "IDDOCANTELE")
                 {
                     pos_idDocAntItem++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] = new TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntEle();
-                    ((CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntEle).chCTe = TestaNulo(campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] = new TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntEle();
+                    ((CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).docAnt[pos_DocAnt].idDocAnt[pos_idDocAnt].Items[pos_idDocAntItem] as TCTeInfCteInfCTeNormEmiDocAntIdDocAntIdDocAntEle).chCTe = TestaNulo(campo[1]);
                 }
 
                 // Modal Rodoviário
                 if (campo[0].ToUpper() == "RODO")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
-                    // Each modal tag attaches a new infModal with versaoModal "4.00" and a
-                    // snapshot of the modal object serialised through GeraXML("modal.xml"). occ
-                    // holds 10 entries.
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
+                    // Each modal tag attaches a new infModal with versaoModal "4.00"; every modal
+                    // but AEREO also stores a snapshot of its object serialised through
+                    // GeraXML("modal.xml"). occ holds 10 entries.
                     rodoClass.RNTRC = TestaNulo(campo[1]);
                     rodoClass.occ = new rodoOcc[10];
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = rodoClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = rodoClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Ocorrências
@@ -1420,19 +1420,20 @@ namespace Integrador_CTe
                     rodoClass.occ[pos_occ].emiOcc.IE = TestaNulo(campo[3]);
                     rodoClass.occ[pos_occ].emiOcc.UF = (TUf)Enum.Parse(typeof(TUf), campo[4]);
                     rodoClass.occ[pos_occ].emiOcc.fone = TestaNulo(campo[5]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = rodoClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = rodoClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Modal Aéreo
                 if (campo[0].ToUpper() == "AEREO")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
                     aereoClass.nMinu = TestaNulo(campo[1]);
                     aereoClass.nOCA = TestaNulo(campo[2]);
                     aereoClass.dPrevAereo = TestaNulo(campo[3]);
                     aereoClass.peri = new aereoPeri[100];
-                    // natCarga and tarifa are required, so the first snapshot is taken by TARIFA.
+                    // natCarga and tarifa are required, so no snapshot is taken here; the next
+                    // CINFMANU, TARIFA or AEREOPERI line takes it.
                 }
 
                 // Natureza da Carga
@@ -1449,7 +1450,7 @@ namespace Integrador_CTe
                 {
                     pos_CINFMANU++;
                     aereoClass.natCarga.cInfManu[pos_CINFMANU] = (aereoNatCargaCInfManu)Enum.Parse(typeof(aereoNatCargaCInfManu), campo[1]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Tarifa
@@ -1459,7 +1460,7 @@ namespace Integrador_CTe
                     aereoClass.tarifa.CL = TestaNulo(campo[1]);
                     aereoClass.tarifa.cTar = TestaNulo(campo[2]);
                     aereoClass.tarifa.vTar = TestaNulo(campo[3]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Modalidade Aéreo (Perigo)
@@ -1474,14 +1475,14 @@ namespace Integrador_CTe
                     aereoClass.peri[pos_periAereo].infTotAP = new aereoPeriInfTotAP();
                     aereoClass.peri[pos_periAereo].infTotAP.qTotProd = TestaNulo(campo[3]);
                     aereoClass.peri[pos_periAereo].infTotAP.uniAP = (aereoPeriInfTotAPUniAP)Enum.Parse(typeof(aereoPeriInfTotAPUniAP), campo[4]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = aereoClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Modal Aquaviário
                 if (campo[0].ToUpper() == "AQUAV")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
                     aquavClass.vPrest = TestaNulo(campo[1]);
                     aquavClass.vAFRMM = TestaNulo(campo[2]);
                     aquavClass.xNavio = TestaNulo(campo[3]);
@@ -1491,7 +1492,7 @@ namespace Integrador_CTe
                     aquavClass.irin = TestaNulo(campo[7]);
                     // Up to 3 barges fit.
                     aquavClass.balsa = new aquavBalsa[3];
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = aquavClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = aquavClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Balsa
@@ -1500,28 +1501,28 @@ namespace Integrador_CTe
                     pos_Balsa++;
                     aquavClass.balsa[pos_Balsa] = new aquavBalsa();
                     aquavClass.balsa[pos_Balsa].xBalsa = TestaNulo(campo[1]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = aquavClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = aquavClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Modal Ferroviário
                 if (campo[0].ToUpper() == "FERROV")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
                     ferrovClass.tpTraf = (ferrovTpTraf)Enum.Parse(typeof(ferrovTpTraf), campo[1]);
                     ferrovClass.trafMut = new ferrovTrafMut();
                     ferrovClass.trafMut.respFat = (ferrovTrafMutRespFat)Enum.Parse(typeof(ferrovTrafMutRespFat), campo[2]);
                     ferrovClass.trafMut.ferrEmi = (ferrovTrafMutFerrEmi)Enum.Parse(typeof(ferrovTrafMutFerrEmi), campo[3]);
                     ferrovClass.fluxo = TestaNulo(campo[4]);
                     ferrovClass.trafMut.vFrete = TestaNulo(campo[5]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = ferrovClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = ferrovClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Modal Multimodal
                 if (campo[0].ToUpper() == "MULTIMODAL")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
                     multimodalClass.COTM = TestaNulo(campo[1]);
                     multimodalClass.indNegociavel = (multimodalIndNegociavel)Enum.Parse(typeof(multimodalIndNegociavel), campo[2]);
                     // Insurance is built only when the insurer name is not exactly "". The test
@@ -1536,14 +1537,14 @@ namespace Integrador_CTe
                         multimodalClass.seg.nApol = TestaNulo(campo[5]);
                         multimodalClass.seg.nAver = TestaNulo(campo[6]);
                     }
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = multimodalClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = multimodalClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Modal Duto
                 if (campo[0].ToUpper() == "DUTO")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal = new TCTeInfCteInfCTeNormInfModal();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.versaoModal = "4.00";
                     dutoClass.vTar = TestaNulo(campo[1]);
                     dutoClass.dIni = TestaNulo(campo[2]);
                     dutoClass.dFim = TestaNulo(campo[3]);
@@ -1573,7 +1574,7 @@ namespace Integrador_CTe
                     dutoClass.codPontoEntrada = TestaNulo(campo[6]);
                     dutoClass.codPontoSaida = TestaNulo(campo[7]);
                     dutoClass.nContrato = TestaNulo(campo[8]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infModal.Any = dutoClass.GeraXML("modal.xml").DocumentElement;
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infModal.Any = dutoClass.GeraXML("modal.xml").DocumentElement;
                 }
 
                 // Veiculos Novos
@@ -1581,25 +1582,25 @@ namespace Integrador_CTe
                 {
                     // Fills the 100-slot array created at INFCTENORM.
                     pos_veicNovos++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos] = new TCTeInfCteInfCTeNormVeicNovos();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].chassi = TestaNulo(campo[1]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].cCor = TestaNulo(campo[2]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].xCor = TestaNulo(campo[3]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].cMod = TestaNulo(campo[4]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].vUnit = TestaNulo(campo[5]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].vFrete = TestaNulo(campo[6]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos] = new TCTeInfCteInfCTeNormVeicNovos();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].chassi = TestaNulo(campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].cCor = TestaNulo(campo[2]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].xCor = TestaNulo(campo[3]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].cMod = TestaNulo(campo[4]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].vUnit = TestaNulo(campo[5]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).veicNovos[pos_veicNovos].vFrete = TestaNulo(campo[6]);
                 }
 
                 // Cobrança
                 if (campo[0].ToUpper() == "COBR")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr = new TCTeInfCteInfCTeNormCobr();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.fat = new TCTeInfCteInfCTeNormCobrFat();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.fat.nFat = TestaNulo(campo[1]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.fat.vOrig = TestaNulo(campo[2]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.fat.vDesc = TestaNulo(campo[3]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.fat.vLiq = TestaNulo(campo[4]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.dup = new TCTeInfCteInfCTeNormCobrDup[100];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr = new TCTeInfCteInfCTeNormCobr();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.fat = new TCTeInfCteInfCTeNormCobrFat();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.fat.nFat = TestaNulo(campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.fat.vOrig = TestaNulo(campo[2]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.fat.vDesc = TestaNulo(campo[3]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.fat.vLiq = TestaNulo(campo[4]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.dup = new TCTeInfCteInfCTeNormCobrDup[100];
                 }
 
                 // Cobrança - Duplicatas
@@ -1607,39 +1608,39 @@ namespace Integrador_CTe
                 {
                     // COBR must precede this line; up to 100 duplicates fit.
                     pos_dup++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.dup[pos_dup] = new TCTeInfCteInfCTeNormCobrDup();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.dup[pos_dup].nDup = TestaNulo(campo[1]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.dup[pos_dup].dVenc = TestaNulo(campo[2]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).cobr.dup[pos_dup].vDup = TestaNulo(campo[3]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.dup[pos_dup] = new TCTeInfCteInfCTeNormCobrDup();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.dup[pos_dup].nDup = TestaNulo(campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.dup[pos_dup].dVenc = TestaNulo(campo[2]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).cobr.dup[pos_dup].vDup = TestaNulo(campo[3]);
                 }
 
                 // Alteração de dados do tomador
                 if (campo[0].ToUpper() == "INFCTESUB")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCteSub = new TCTeInfCteInfCTeNormInfCteSub();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCteSub.chCte = TestaNulo(campo[1]);
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infCteSub.indAlteraToma = (TCTeInfCteInfCTeNormInfCteSubIndAlteraToma)Enum.Parse(typeof(TCTeInfCteInfCTeNormInfCteSubIndAlteraToma), campo[2]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCteSub = new TCTeInfCteInfCTeNormInfCteSub();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCteSub.chCte = TestaNulo(campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infCteSub.indAlteraToma = (TCTeInfCteInfCTeNormInfCteSubIndAlteraToma)Enum.Parse(typeof(TCTeInfCteInfCTeNormInfCteSubIndAlteraToma), campo[2]);
                 }
 
                 // Informações Complementares do CT-e de Complemento Globalizado
                 if (campo[0].ToUpper() == "INFGLOBALIZADO")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infGlobalizado = new TCTeInfCteInfCTeNormInfGlobalizado();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infGlobalizado.xObs = TestaNulo(campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infGlobalizado = new TCTeInfCteInfCTeNormInfGlobalizado();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infGlobalizado.xObs = TestaNulo(campo[1]);
                 }
 
                 // Informações do CTe Multimodal
                 if (campo[0].ToUpper() == "INFSERVVINC")
                 {
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infServVinc = new TCTeInfCteInfCTeNormInfCTeMultimodal[100];
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infServVinc = new TCTeInfCteInfCTeNormInfCTeMultimodal[100];
                 }
 
                 if (campo[0].ToUpper() == "INFCTEMULTIMODAL")
                 {
                     // INFSERVVINC must precede this line; up to 100 entries fit.
                     pos_infServVinc++;
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infServVinc[pos_infServVinc] = new TCTeInfCteInfCTeNormInfCTeMultimodal();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCTeNorm).infServVinc[pos_infServVinc].chCTeMultimodal = TestaNulo(campo[1]);
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infServVinc[pos_infServVinc] = new TCTeInfCteInfCTeNormInfCTeMultimodal();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCTeNorm).infServVinc[pos_infServVinc].chCTeMultimodal = TestaNulo(campo[1]);
                 }
                 
                 // Informações de Remessa CTe de Complemento
@@ -1648,9 +1649,9 @@ namespace Integrador_CTe
                     // A complement takes the next slot of infCte.Items. Normal-CT-e child lines
                     // read after it no longer find a TCTeInfCteInfCTeNorm in the current slot, and
                     // the as-cast gives null.
-                    pos_AutXML++;
-                    CTe.infCte.Items[pos_AutXML] = new TCTeInfCteInfCteComp();
-                    (CTe.infCte.Items[pos_AutXML] as TCTeInfCteInfCteComp).chCTe = TestaNulo(campo[1]);
+                    pos_infCteItem++;
+                    CTe.infCte.Items[pos_infCteItem] = new TCTeInfCteInfCteComp();
+                    (CTe.infCte.Items[pos_infCteItem] as TCTeInfCteInfCteComp).chCTe = TestaNulo(campo[1]);
                 }
 
                 // Autoriza o Emitente a Baixar o XML
