@@ -444,13 +444,11 @@ namespace Integrador_CTe
         public static TCTe BuscaCTe(string chCTe)
         {
             DateTime datanota;
-            datanota = new DateTime();
             datanota = DateTime.Now;
             DateTime maxtempo;
-            maxtempo = new DateTime();
             maxtempo = datanota.AddDays(-1825);
             XmlDocument xdoc = new XmlDocument();
-            ClassCte.TCTe dstr = new ClassCte.TCTe();
+            ClassCte.TCTe cte = new ClassCte.TCTe();
             bool achou = false;
             string strnota = "";
 
@@ -462,7 +460,7 @@ namespace Integrador_CTe
                     string.Format("{0:0000}", datanota.Year) + @"\" + string.Format("{0:00}", datanota.Month) + @"\" + string.Format("{0:00}", datanota.Day) + @"\" +
                     chCTe + "-cte.xml";
                     xdoc.Load(strnota);
-                    dstr = dstr.GerarObjeto(xdoc) as ClassCte.TCTe;
+                    cte = cte.GerarObjeto(xdoc) as ClassCte.TCTe;
                     achou = true;
                 }
                 catch
@@ -476,20 +474,17 @@ namespace Integrador_CTe
                     }
                 }
             }
-            return dstr;
+            return cte;
         }
 
         public static string BuscaProcCTe(string chCTe)
         {
             DateTime datanota;
-            datanota = new DateTime();
             datanota = DateTime.Now;
             DateTime maxtempo;
-            maxtempo = new DateTime();
             maxtempo = datanota.AddDays(-1825); //máximo 5 anos=1825 dias
             XmlDocument xdoc = new XmlDocument();
             cteProc cteproc = new cteProc();
-            List<string> arquivonota = new List<string>();
             while (datanota >= maxtempo)
             {
                 string strdir = Program.PastaXmlRemessa + @"\" + string.Format("{0:0000}", datanota.Year) + @"\" + string.Format("{0:00}", datanota.Month) + @"\" + string.Format("{0:00}", datanota.Day);
@@ -522,14 +517,11 @@ namespace Integrador_CTe
         public static string BuscaProcEvento(string chCTe, TTipoEvento tpEvento)
         {
             DateTime datanota;
-            datanota = new DateTime();
             datanota = DateTime.Now;
             DateTime maxtempo;
-            maxtempo = new DateTime();
             maxtempo = datanota.AddDays(-1825); //máximo 5 anos=1825 dias
             XmlDocument xdoc = new XmlDocument();
             ClassProcEventoCTe.TProcEvento teventocte = new ClassProcEventoCTe.TProcEvento();
-            List<string> arquivoevento = new List<string>();
             while (datanota >= maxtempo)
             {
                 string strdir = Program.PastaXmlRemessa + @"\" + string.Format("{0:0000}", datanota.Year) + @"\" + string.Format("{0:00}", datanota.Month) + @"\" + string.Format("{0:00}", datanota.Day);
@@ -545,7 +537,7 @@ namespace Integrador_CTe
                         {
                             xdoc.Load(st);
                             teventocte = teventocte.GerarObjeto(xdoc) as ClassProcEventoCTe.TProcEvento;
-                            if (teventocte.eventoCTe.infEvento.tpEvento == GetXmlEnumAttribute((System.Enum)tpEvento) &&
+                            if (teventocte.eventoCTe.infEvento.tpEvento == GetXmlEnumAttribute(tpEvento) &&
                                 teventocte.eventoCTe.infEvento.chCTe == chCTe)
                             {
                                 return st;
@@ -568,7 +560,6 @@ namespace Integrador_CTe
             string pdfevento = "";
             XmlDocument xmlDoc = new XmlDocument();
             XmlDocument xmlDoc2 = new XmlDocument();
-            string strarquivo = "";
             TLoteDacte lotedacte = new TLoteDacte();
             lotedacte.dacte = new TDacte[ctes.Count];
             for (int i = 0; i < ctes.Count; i++)
@@ -586,29 +577,29 @@ namespace Integrador_CTe
                 if (pdfnfe != null)
                 {
                     xmlDoc.Load(pdfnfe);
-                    ClassProcCte.cteProc dstr = new ClassProcCte.cteProc();
-                    dstr = dstr.GerarObjeto(xmlDoc) as ClassProcCte.cteProc;
+                    ClassProcCte.cteProc cteproc = new ClassProcCte.cteProc();
+                    cteproc = cteproc.GerarObjeto(xmlDoc) as ClassProcCte.cteProc;
                     lotedacte.dacte[i] = new TDacte();
                     lotedacte.dacte[i].logoMarca = Program.Config.Logomarca;
                     if (Program.Config.ImprimirNomeFantasia)
                     {
-                        lotedacte.dacte[i].emitNome = dstr.CTe.infCte.emit.xFant;
+                        lotedacte.dacte[i].emitNome = cteproc.CTe.infCte.emit.xFant;
                     }
                     else
                     {
-                        lotedacte.dacte[i].emitNome = dstr.CTe.infCte.emit.xNome;
+                        lotedacte.dacte[i].emitNome = cteproc.CTe.infCte.emit.xNome;
                     }
-                    lotedacte.dacte[i].emitCNPJ = dstr.CTe.infCte.emit.Item;
-                    lotedacte.dacte[i].emitIE = dstr.CTe.infCte.emit.IE;
-                    lotedacte.dacte[i].emitLogradouro = dstr.CTe.infCte.emit.enderEmit.xLgr;
-                    lotedacte.dacte[i].emitNumero = dstr.CTe.infCte.emit.enderEmit.nro;
-                    lotedacte.dacte[i].emitComplemento = dstr.CTe.infCte.emit.enderEmit.xCpl;
-                    lotedacte.dacte[i].emitBairro = dstr.CTe.infCte.emit.enderEmit.xBairro;
-                    lotedacte.dacte[i].emitMunicipio = dstr.CTe.infCte.emit.enderEmit.xMun;
-                    lotedacte.dacte[i].emitUF = GetXmlEnumAttribute(dstr.CTe.infCte.emit.enderEmit.UF);
-                    lotedacte.dacte[i].emitFone = dstr.CTe.infCte.emit.enderEmit.fone;
-                    lotedacte.dacte[i].emitCEP = dstr.CTe.infCte.emit.enderEmit.CEP;
-                    switch (GetXmlEnumAttribute(dstr.CTe.infCte.ide.modal))
+                    lotedacte.dacte[i].emitCNPJ = cteproc.CTe.infCte.emit.Item;
+                    lotedacte.dacte[i].emitIE = cteproc.CTe.infCte.emit.IE;
+                    lotedacte.dacte[i].emitLogradouro = cteproc.CTe.infCte.emit.enderEmit.xLgr;
+                    lotedacte.dacte[i].emitNumero = cteproc.CTe.infCte.emit.enderEmit.nro;
+                    lotedacte.dacte[i].emitComplemento = cteproc.CTe.infCte.emit.enderEmit.xCpl;
+                    lotedacte.dacte[i].emitBairro = cteproc.CTe.infCte.emit.enderEmit.xBairro;
+                    lotedacte.dacte[i].emitMunicipio = cteproc.CTe.infCte.emit.enderEmit.xMun;
+                    lotedacte.dacte[i].emitUF = GetXmlEnumAttribute(cteproc.CTe.infCte.emit.enderEmit.UF);
+                    lotedacte.dacte[i].emitFone = cteproc.CTe.infCte.emit.enderEmit.fone;
+                    lotedacte.dacte[i].emitCEP = cteproc.CTe.infCte.emit.enderEmit.CEP;
+                    switch (GetXmlEnumAttribute(cteproc.CTe.infCte.ide.modal))
                     {
                         case "01":
                             lotedacte.dacte[i].modal = "RODOVIÁRIO";
@@ -629,25 +620,25 @@ namespace Integrador_CTe
                             lotedacte.dacte[i].modal = "MULTIMODAL";
                             break;
                     }
-                    lotedacte.dacte[i].modelo = GetXmlEnumAttribute(dstr.CTe.infCte.ide.mod);
-                    lotedacte.dacte[i].serie = dstr.CTe.infCte.ide.serie;
-                    lotedacte.dacte[i].numero = dstr.CTe.infCte.ide.nCT;
-                    lotedacte.dacte[i].dhEmissao = dstr.CTe.infCte.ide.dhEmi;
-                    if (dstr.CTe.infCTeSupl != null)
+                    lotedacte.dacte[i].modelo = GetXmlEnumAttribute(cteproc.CTe.infCte.ide.mod);
+                    lotedacte.dacte[i].serie = cteproc.CTe.infCte.ide.serie;
+                    lotedacte.dacte[i].numero = cteproc.CTe.infCte.ide.nCT;
+                    lotedacte.dacte[i].dhEmissao = cteproc.CTe.infCte.ide.dhEmi;
+                    if (cteproc.CTe.infCTeSupl != null)
                     {
-                        lotedacte.dacte[i].qrCodCTe = dstr.CTe.infCTeSupl.qrCodCTe;
+                        lotedacte.dacte[i].qrCodCTe = cteproc.CTe.infCTeSupl.qrCodCTe;
                     }
-                    if (dstr.CTe.infCte.dest != null)
+                    if (cteproc.CTe.infCte.dest != null)
                     {
-                        lotedacte.dacte[i].sUFRAMA = dstr.CTe.infCte.dest.ISUF;
+                        lotedacte.dacte[i].sUFRAMA = cteproc.CTe.infCte.dest.ISUF;
                     }
                     else
                     {
                         lotedacte.dacte[i].sUFRAMA = "";
                     }
-                    lotedacte.dacte[i].chaveAcesso = dstr.CTe.infCte.Id.Substring(3, 44);
-                    lotedacte.dacte[i].protocoloAutorizacao = dstr.protCTe.infProt.nProt + " " + dstr.protCTe.infProt.dhRecbto;
-                    switch (GetXmlEnumAttribute(dstr.CTe.infCte.ide.tpCTe))
+                    lotedacte.dacte[i].chaveAcesso = cteproc.CTe.infCte.Id.Substring(3, 44);
+                    lotedacte.dacte[i].protocoloAutorizacao = cteproc.protCTe.infProt.nProt + " " + cteproc.protCTe.infProt.dhRecbto;
+                    switch (GetXmlEnumAttribute(cteproc.CTe.infCte.ide.tpCTe))
                     {
                         case "0":
                             lotedacte.dacte[i].tipoCte = "0-Normal";
@@ -662,7 +653,7 @@ namespace Integrador_CTe
                             lotedacte.dacte[i].tipoCte = "3-Substituto";
                             break;
                     }
-                    switch (GetXmlEnumAttribute(dstr.CTe.infCte.ide.tpServ))
+                    switch (GetXmlEnumAttribute(cteproc.CTe.infCte.ide.tpServ))
                     {
                         case "0":
                             lotedacte.dacte[i].tipoServico = "0-Normal";
@@ -678,185 +669,185 @@ namespace Integrador_CTe
                             break;
 
                     }
-                    if (dstr.CTe.infCte.ide.Item is TCTeInfCteIdeToma3)
+                    if (cteproc.CTe.infCte.ide.Item is TCTeInfCteIdeToma3)
                     {
-                        switch (int.Parse(GetXmlEnumAttribute((dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma3).toma)))
+                        switch (int.Parse(GetXmlEnumAttribute((cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma3).toma)))
                         {
                             case 0:
-                                lotedacte.dacte[i].tomador = dstr.CTe.infCte.rem.Item;
-                                lotedacte.dacte[i].tomaTomadorServico = dstr.CTe.infCte.rem.xNome;
-                                lotedacte.dacte[i].tomaEndereco = dstr.CTe.infCte.rem.enderReme.xLgr + ", " + dstr.CTe.infCte.rem.enderReme.nro + "-" + dstr.CTe.infCte.rem.enderReme.xCpl + "-" + dstr.CTe.infCte.rem.enderReme.xBairro;
-                                lotedacte.dacte[i].tomaMunicipio = dstr.CTe.infCte.rem.enderReme.xMun;
-                                lotedacte.dacte[i].tomaCEP = dstr.CTe.infCte.rem.enderReme.CEP;
-                                lotedacte.dacte[i].tomaCNPJCPF = dstr.CTe.infCte.rem.Item;
-                                lotedacte.dacte[i].tomaIE = dstr.CTe.infCte.rem.IE;
-                                lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute(dstr.CTe.infCte.rem.enderReme.UF);
-                                lotedacte.dacte[i].tomaPais = dstr.CTe.infCte.rem.enderReme.xPais;
-                                lotedacte.dacte[i].tomaFone = dstr.CTe.infCte.rem.fone;
+                                lotedacte.dacte[i].tomador = cteproc.CTe.infCte.rem.Item;
+                                lotedacte.dacte[i].tomaTomadorServico = cteproc.CTe.infCte.rem.xNome;
+                                lotedacte.dacte[i].tomaEndereco = cteproc.CTe.infCte.rem.enderReme.xLgr + ", " + cteproc.CTe.infCte.rem.enderReme.nro + "-" + cteproc.CTe.infCte.rem.enderReme.xCpl + "-" + cteproc.CTe.infCte.rem.enderReme.xBairro;
+                                lotedacte.dacte[i].tomaMunicipio = cteproc.CTe.infCte.rem.enderReme.xMun;
+                                lotedacte.dacte[i].tomaCEP = cteproc.CTe.infCte.rem.enderReme.CEP;
+                                lotedacte.dacte[i].tomaCNPJCPF = cteproc.CTe.infCte.rem.Item;
+                                lotedacte.dacte[i].tomaIE = cteproc.CTe.infCte.rem.IE;
+                                lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute(cteproc.CTe.infCte.rem.enderReme.UF);
+                                lotedacte.dacte[i].tomaPais = cteproc.CTe.infCte.rem.enderReme.xPais;
+                                lotedacte.dacte[i].tomaFone = cteproc.CTe.infCte.rem.fone;
                                 break;
                             case 1:
-                                lotedacte.dacte[i].tomador = dstr.CTe.infCte.exped.Item;
-                                lotedacte.dacte[i].tomaTomadorServico = dstr.CTe.infCte.exped.xNome;
-                                lotedacte.dacte[i].tomaEndereco = dstr.CTe.infCte.exped.enderExped.xLgr + ", " + dstr.CTe.infCte.exped.enderExped.nro + "-" + dstr.CTe.infCte.exped.enderExped.xCpl + "-" + dstr.CTe.infCte.exped.enderExped.xBairro;
-                                lotedacte.dacte[i].tomaMunicipio = dstr.CTe.infCte.exped.enderExped.xMun;
-                                lotedacte.dacte[i].tomaCEP = dstr.CTe.infCte.exped.enderExped.CEP;
-                                lotedacte.dacte[i].tomaCNPJCPF = dstr.CTe.infCte.exped.Item;
-                                lotedacte.dacte[i].tomaIE = dstr.CTe.infCte.exped.IE;
-                                lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute(dstr.CTe.infCte.exped.enderExped.UF);
-                                lotedacte.dacte[i].tomaPais = dstr.CTe.infCte.exped.enderExped.xPais;
-                                lotedacte.dacte[i].tomaFone = dstr.CTe.infCte.exped.fone;
+                                lotedacte.dacte[i].tomador = cteproc.CTe.infCte.exped.Item;
+                                lotedacte.dacte[i].tomaTomadorServico = cteproc.CTe.infCte.exped.xNome;
+                                lotedacte.dacte[i].tomaEndereco = cteproc.CTe.infCte.exped.enderExped.xLgr + ", " + cteproc.CTe.infCte.exped.enderExped.nro + "-" + cteproc.CTe.infCte.exped.enderExped.xCpl + "-" + cteproc.CTe.infCte.exped.enderExped.xBairro;
+                                lotedacte.dacte[i].tomaMunicipio = cteproc.CTe.infCte.exped.enderExped.xMun;
+                                lotedacte.dacte[i].tomaCEP = cteproc.CTe.infCte.exped.enderExped.CEP;
+                                lotedacte.dacte[i].tomaCNPJCPF = cteproc.CTe.infCte.exped.Item;
+                                lotedacte.dacte[i].tomaIE = cteproc.CTe.infCte.exped.IE;
+                                lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute(cteproc.CTe.infCte.exped.enderExped.UF);
+                                lotedacte.dacte[i].tomaPais = cteproc.CTe.infCte.exped.enderExped.xPais;
+                                lotedacte.dacte[i].tomaFone = cteproc.CTe.infCte.exped.fone;
                                 break;
                             case 2:
-                                lotedacte.dacte[i].tomador = dstr.CTe.infCte.receb.Item;
-                                lotedacte.dacte[i].tomaTomadorServico = dstr.CTe.infCte.receb.xNome;
-                                lotedacte.dacte[i].tomaEndereco = dstr.CTe.infCte.receb.enderReceb.xLgr + ", " + dstr.CTe.infCte.receb.enderReceb.nro + "-" + dstr.CTe.infCte.receb.enderReceb.xCpl + "-" + dstr.CTe.infCte.receb.enderReceb.xBairro;
-                                lotedacte.dacte[i].tomaMunicipio = dstr.CTe.infCte.receb.enderReceb.xMun;
-                                lotedacte.dacte[i].tomaCEP = dstr.CTe.infCte.receb.enderReceb.CEP;
-                                lotedacte.dacte[i].tomaCNPJCPF = dstr.CTe.infCte.receb.Item;
-                                lotedacte.dacte[i].tomaIE = dstr.CTe.infCte.receb.IE;
-                                lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute(dstr.CTe.infCte.receb.enderReceb.UF);
-                                lotedacte.dacte[i].tomaPais = dstr.CTe.infCte.receb.enderReceb.xPais;
-                                lotedacte.dacte[i].tomaFone = dstr.CTe.infCte.receb.fone;
+                                lotedacte.dacte[i].tomador = cteproc.CTe.infCte.receb.Item;
+                                lotedacte.dacte[i].tomaTomadorServico = cteproc.CTe.infCte.receb.xNome;
+                                lotedacte.dacte[i].tomaEndereco = cteproc.CTe.infCte.receb.enderReceb.xLgr + ", " + cteproc.CTe.infCte.receb.enderReceb.nro + "-" + cteproc.CTe.infCte.receb.enderReceb.xCpl + "-" + cteproc.CTe.infCte.receb.enderReceb.xBairro;
+                                lotedacte.dacte[i].tomaMunicipio = cteproc.CTe.infCte.receb.enderReceb.xMun;
+                                lotedacte.dacte[i].tomaCEP = cteproc.CTe.infCte.receb.enderReceb.CEP;
+                                lotedacte.dacte[i].tomaCNPJCPF = cteproc.CTe.infCte.receb.Item;
+                                lotedacte.dacte[i].tomaIE = cteproc.CTe.infCte.receb.IE;
+                                lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute(cteproc.CTe.infCte.receb.enderReceb.UF);
+                                lotedacte.dacte[i].tomaPais = cteproc.CTe.infCte.receb.enderReceb.xPais;
+                                lotedacte.dacte[i].tomaFone = cteproc.CTe.infCte.receb.fone;
                                 break;
                             case 3:
-                                lotedacte.dacte[i].tomador = dstr.CTe.infCte.dest.Item;
-                                lotedacte.dacte[i].tomaTomadorServico = dstr.CTe.infCte.dest.xNome;
-                                lotedacte.dacte[i].tomaEndereco = dstr.CTe.infCte.dest.enderDest.xLgr + ", " + dstr.CTe.infCte.dest.enderDest.nro + "-" + dstr.CTe.infCte.dest.enderDest.xCpl + "-" + dstr.CTe.infCte.dest.enderDest.xBairro;
-                                lotedacte.dacte[i].tomaMunicipio = dstr.CTe.infCte.dest.enderDest.xMun;
-                                lotedacte.dacte[i].tomaCEP = dstr.CTe.infCte.dest.enderDest.CEP;
-                                lotedacte.dacte[i].tomaCNPJCPF = dstr.CTe.infCte.dest.Item;
-                                lotedacte.dacte[i].tomaIE = dstr.CTe.infCte.dest.IE;
-                                lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute(dstr.CTe.infCte.dest.enderDest.UF);
-                                lotedacte.dacte[i].tomaPais = dstr.CTe.infCte.dest.enderDest.xPais;
-                                lotedacte.dacte[i].tomaFone = dstr.CTe.infCte.dest.fone;
+                                lotedacte.dacte[i].tomador = cteproc.CTe.infCte.dest.Item;
+                                lotedacte.dacte[i].tomaTomadorServico = cteproc.CTe.infCte.dest.xNome;
+                                lotedacte.dacte[i].tomaEndereco = cteproc.CTe.infCte.dest.enderDest.xLgr + ", " + cteproc.CTe.infCte.dest.enderDest.nro + "-" + cteproc.CTe.infCte.dest.enderDest.xCpl + "-" + cteproc.CTe.infCte.dest.enderDest.xBairro;
+                                lotedacte.dacte[i].tomaMunicipio = cteproc.CTe.infCte.dest.enderDest.xMun;
+                                lotedacte.dacte[i].tomaCEP = cteproc.CTe.infCte.dest.enderDest.CEP;
+                                lotedacte.dacte[i].tomaCNPJCPF = cteproc.CTe.infCte.dest.Item;
+                                lotedacte.dacte[i].tomaIE = cteproc.CTe.infCte.dest.IE;
+                                lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute(cteproc.CTe.infCte.dest.enderDest.UF);
+                                lotedacte.dacte[i].tomaPais = cteproc.CTe.infCte.dest.enderDest.xPais;
+                                lotedacte.dacte[i].tomaFone = cteproc.CTe.infCte.dest.fone;
                                 break;
                         }
                     }
-                    else if (dstr.CTe.infCte.ide.Item is TCTeInfCteIdeToma4)
+                    else if (cteproc.CTe.infCte.ide.Item is TCTeInfCteIdeToma4)
                     {
-                        lotedacte.dacte[i].tomador = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).Item;
-                        lotedacte.dacte[i].tomaTomadorServico = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).xNome;
-                        lotedacte.dacte[i].tomaEndereco = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xLgr + ", " + (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.nro + "-" + (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xCpl + "-" + (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xBairro;
-                        lotedacte.dacte[i].tomaMunicipio = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xMun;
-                        lotedacte.dacte[i].tomaCEP = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.CEP;
-                        lotedacte.dacte[i].tomaCNPJCPF = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).Item;
-                        lotedacte.dacte[i].tomaIE = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).IE;
-                        lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute((dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.UF);
-                        lotedacte.dacte[i].tomaPais = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xPais;
-                        lotedacte.dacte[i].tomaFone = (dstr.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).fone;
+                        lotedacte.dacte[i].tomador = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).Item;
+                        lotedacte.dacte[i].tomaTomadorServico = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).xNome;
+                        lotedacte.dacte[i].tomaEndereco = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xLgr + ", " + (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.nro + "-" + (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xCpl + "-" + (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xBairro;
+                        lotedacte.dacte[i].tomaMunicipio = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xMun;
+                        lotedacte.dacte[i].tomaCEP = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.CEP;
+                        lotedacte.dacte[i].tomaCNPJCPF = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).Item;
+                        lotedacte.dacte[i].tomaIE = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).IE;
+                        lotedacte.dacte[i].tomaUF = GetXmlEnumAttribute((cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.UF);
+                        lotedacte.dacte[i].tomaPais = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).enderToma.xPais;
+                        lotedacte.dacte[i].tomaFone = (cteproc.CTe.infCte.ide.Item as TCTeInfCteIdeToma4).fone;
                     }
                     lotedacte.dacte[i].formaPagamento = "";
-                    lotedacte.dacte[i].cFOP = dstr.CTe.infCte.ide.CFOP;
-                    lotedacte.dacte[i].naturezaOperacao = dstr.CTe.infCte.ide.natOp;
-                    lotedacte.dacte[i].origemPrestacao = GetXmlEnumAttribute(dstr.CTe.infCte.ide.UFIni) + "-" + dstr.CTe.infCte.ide.cMunIni + "-" + dstr.CTe.infCte.ide.xMunIni;
-                    lotedacte.dacte[i].destinoPrestacao = GetXmlEnumAttribute(dstr.CTe.infCte.ide.UFFim) + "-" + dstr.CTe.infCte.ide.cMunFim + "-" + dstr.CTe.infCte.ide.xMunFim;
+                    lotedacte.dacte[i].cFOP = cteproc.CTe.infCte.ide.CFOP;
+                    lotedacte.dacte[i].naturezaOperacao = cteproc.CTe.infCte.ide.natOp;
+                    lotedacte.dacte[i].origemPrestacao = GetXmlEnumAttribute(cteproc.CTe.infCte.ide.UFIni) + "-" + cteproc.CTe.infCte.ide.cMunIni + "-" + cteproc.CTe.infCte.ide.xMunIni;
+                    lotedacte.dacte[i].destinoPrestacao = GetXmlEnumAttribute(cteproc.CTe.infCte.ide.UFFim) + "-" + cteproc.CTe.infCte.ide.cMunFim + "-" + cteproc.CTe.infCte.ide.xMunFim;
 
-                    if (dstr.CTe.infCte.rem != null)
+                    if (cteproc.CTe.infCte.rem != null)
                     {
-                        lotedacte.dacte[i].remNome = dstr.CTe.infCte.rem.xNome;
-                        lotedacte.dacte[i].remLogradouro = dstr.CTe.infCte.rem.enderReme.xLgr;
-                        lotedacte.dacte[i].remNumero = dstr.CTe.infCte.rem.enderReme.nro;
-                        lotedacte.dacte[i].remComplemento = dstr.CTe.infCte.rem.enderReme.xCpl;
-                        lotedacte.dacte[i].remBairro = dstr.CTe.infCte.rem.enderReme.xBairro;
-                        lotedacte.dacte[i].remMunicipio = dstr.CTe.infCte.rem.enderReme.xMun;
-                        lotedacte.dacte[i].remCEP = dstr.CTe.infCte.rem.enderReme.CEP;
-                        lotedacte.dacte[i].remCNPJCPF = dstr.CTe.infCte.rem.Item;
-                        lotedacte.dacte[i].remIE = dstr.CTe.infCte.rem.IE;
-                        lotedacte.dacte[i].remUF = GetXmlEnumAttribute(dstr.CTe.infCte.rem.enderReme.UF);
-                        lotedacte.dacte[i].remPais = dstr.CTe.infCte.rem.enderReme.xPais;
-                        lotedacte.dacte[i].remFone = dstr.CTe.infCte.rem.fone;
+                        lotedacte.dacte[i].remNome = cteproc.CTe.infCte.rem.xNome;
+                        lotedacte.dacte[i].remLogradouro = cteproc.CTe.infCte.rem.enderReme.xLgr;
+                        lotedacte.dacte[i].remNumero = cteproc.CTe.infCte.rem.enderReme.nro;
+                        lotedacte.dacte[i].remComplemento = cteproc.CTe.infCte.rem.enderReme.xCpl;
+                        lotedacte.dacte[i].remBairro = cteproc.CTe.infCte.rem.enderReme.xBairro;
+                        lotedacte.dacte[i].remMunicipio = cteproc.CTe.infCte.rem.enderReme.xMun;
+                        lotedacte.dacte[i].remCEP = cteproc.CTe.infCte.rem.enderReme.CEP;
+                        lotedacte.dacte[i].remCNPJCPF = cteproc.CTe.infCte.rem.Item;
+                        lotedacte.dacte[i].remIE = cteproc.CTe.infCte.rem.IE;
+                        lotedacte.dacte[i].remUF = GetXmlEnumAttribute(cteproc.CTe.infCte.rem.enderReme.UF);
+                        lotedacte.dacte[i].remPais = cteproc.CTe.infCte.rem.enderReme.xPais;
+                        lotedacte.dacte[i].remFone = cteproc.CTe.infCte.rem.fone;
                     }
-                    if (dstr.CTe.infCte.dest != null)
+                    if (cteproc.CTe.infCte.dest != null)
                     {
-                        lotedacte.dacte[i].destNome = dstr.CTe.infCte.dest.xNome;
-                        lotedacte.dacte[i].destLogradouro = dstr.CTe.infCte.dest.enderDest.xLgr;
-                        lotedacte.dacte[i].destNumero = dstr.CTe.infCte.dest.enderDest.nro;
-                        lotedacte.dacte[i].destComplemento = dstr.CTe.infCte.dest.enderDest.xCpl;
-                        lotedacte.dacte[i].destBairro = dstr.CTe.infCte.dest.enderDest.xBairro;
-                        lotedacte.dacte[i].destMunicipio = dstr.CTe.infCte.dest.enderDest.xMun;
-                        lotedacte.dacte[i].destCEP = dstr.CTe.infCte.dest.enderDest.CEP;
-                        lotedacte.dacte[i].destCNPJCPF = dstr.CTe.infCte.dest.Item;
-                        lotedacte.dacte[i].destIE = dstr.CTe.infCte.dest.IE;
-                        lotedacte.dacte[i].destUF = GetXmlEnumAttribute(dstr.CTe.infCte.dest.enderDest.UF);
-                        lotedacte.dacte[i].destPais = dstr.CTe.infCte.dest.enderDest.xPais;
-                        lotedacte.dacte[i].destFone = dstr.CTe.infCte.dest.fone;
+                        lotedacte.dacte[i].destNome = cteproc.CTe.infCte.dest.xNome;
+                        lotedacte.dacte[i].destLogradouro = cteproc.CTe.infCte.dest.enderDest.xLgr;
+                        lotedacte.dacte[i].destNumero = cteproc.CTe.infCte.dest.enderDest.nro;
+                        lotedacte.dacte[i].destComplemento = cteproc.CTe.infCte.dest.enderDest.xCpl;
+                        lotedacte.dacte[i].destBairro = cteproc.CTe.infCte.dest.enderDest.xBairro;
+                        lotedacte.dacte[i].destMunicipio = cteproc.CTe.infCte.dest.enderDest.xMun;
+                        lotedacte.dacte[i].destCEP = cteproc.CTe.infCte.dest.enderDest.CEP;
+                        lotedacte.dacte[i].destCNPJCPF = cteproc.CTe.infCte.dest.Item;
+                        lotedacte.dacte[i].destIE = cteproc.CTe.infCte.dest.IE;
+                        lotedacte.dacte[i].destUF = GetXmlEnumAttribute(cteproc.CTe.infCte.dest.enderDest.UF);
+                        lotedacte.dacte[i].destPais = cteproc.CTe.infCte.dest.enderDest.xPais;
+                        lotedacte.dacte[i].destFone = cteproc.CTe.infCte.dest.fone;
                     }
-                    if (dstr.CTe.infCte.exped != null)
+                    if (cteproc.CTe.infCte.exped != null)
                     {
-                        lotedacte.dacte[i].expNome = dstr.CTe.infCte.exped.xNome;
-                        lotedacte.dacte[i].expLogradouro = dstr.CTe.infCte.exped.enderExped.xLgr;
-                        lotedacte.dacte[i].expNumero = dstr.CTe.infCte.exped.enderExped.nro;
-                        lotedacte.dacte[i].expComplemento = dstr.CTe.infCte.exped.enderExped.xCpl;
-                        lotedacte.dacte[i].expBairro = dstr.CTe.infCte.exped.enderExped.xBairro;
-                        lotedacte.dacte[i].expMunicipio = dstr.CTe.infCte.exped.enderExped.xMun;
-                        lotedacte.dacte[i].expCEP = dstr.CTe.infCte.exped.enderExped.CEP;
-                        lotedacte.dacte[i].expCNPJCPF = dstr.CTe.infCte.exped.Item;
-                        lotedacte.dacte[i].expIE = dstr.CTe.infCte.exped.IE;
-                        lotedacte.dacte[i].expUF = GetXmlEnumAttribute(dstr.CTe.infCte.exped.enderExped.UF);
-                        lotedacte.dacte[i].expPais = dstr.CTe.infCte.exped.enderExped.xPais;
-                        lotedacte.dacte[i].expFone = dstr.CTe.infCte.exped.fone;
+                        lotedacte.dacte[i].expNome = cteproc.CTe.infCte.exped.xNome;
+                        lotedacte.dacte[i].expLogradouro = cteproc.CTe.infCte.exped.enderExped.xLgr;
+                        lotedacte.dacte[i].expNumero = cteproc.CTe.infCte.exped.enderExped.nro;
+                        lotedacte.dacte[i].expComplemento = cteproc.CTe.infCte.exped.enderExped.xCpl;
+                        lotedacte.dacte[i].expBairro = cteproc.CTe.infCte.exped.enderExped.xBairro;
+                        lotedacte.dacte[i].expMunicipio = cteproc.CTe.infCte.exped.enderExped.xMun;
+                        lotedacte.dacte[i].expCEP = cteproc.CTe.infCte.exped.enderExped.CEP;
+                        lotedacte.dacte[i].expCNPJCPF = cteproc.CTe.infCte.exped.Item;
+                        lotedacte.dacte[i].expIE = cteproc.CTe.infCte.exped.IE;
+                        lotedacte.dacte[i].expUF = GetXmlEnumAttribute(cteproc.CTe.infCte.exped.enderExped.UF);
+                        lotedacte.dacte[i].expPais = cteproc.CTe.infCte.exped.enderExped.xPais;
+                        lotedacte.dacte[i].expFone = cteproc.CTe.infCte.exped.fone;
                     }
-                    if (dstr.CTe.infCte.receb != null)
+                    if (cteproc.CTe.infCte.receb != null)
                     {
-                        lotedacte.dacte[i].recebNome = dstr.CTe.infCte.receb.xNome;
-                        lotedacte.dacte[i].recebLogradouro = dstr.CTe.infCte.receb.enderReceb.xLgr;
-                        lotedacte.dacte[i].recebNumero = dstr.CTe.infCte.receb.enderReceb.nro;
-                        lotedacte.dacte[i].recebComplemento = dstr.CTe.infCte.receb.enderReceb.xCpl;
-                        lotedacte.dacte[i].recebBairro = dstr.CTe.infCte.receb.enderReceb.xBairro;
-                        lotedacte.dacte[i].recebMunicipio = dstr.CTe.infCte.receb.enderReceb.xMun;
-                        lotedacte.dacte[i].recebCEP = dstr.CTe.infCte.receb.enderReceb.CEP;
-                        lotedacte.dacte[i].recebCNPJCPF = dstr.CTe.infCte.receb.Item;
-                        lotedacte.dacte[i].recebIE = dstr.CTe.infCte.receb.IE;
-                        lotedacte.dacte[i].recebUF = GetXmlEnumAttribute(dstr.CTe.infCte.receb.enderReceb.UF);
-                        lotedacte.dacte[i].recebPais = dstr.CTe.infCte.receb.enderReceb.xPais;
-                        lotedacte.dacte[i].recebFone = dstr.CTe.infCte.receb.fone;
+                        lotedacte.dacte[i].recebNome = cteproc.CTe.infCte.receb.xNome;
+                        lotedacte.dacte[i].recebLogradouro = cteproc.CTe.infCte.receb.enderReceb.xLgr;
+                        lotedacte.dacte[i].recebNumero = cteproc.CTe.infCte.receb.enderReceb.nro;
+                        lotedacte.dacte[i].recebComplemento = cteproc.CTe.infCte.receb.enderReceb.xCpl;
+                        lotedacte.dacte[i].recebBairro = cteproc.CTe.infCte.receb.enderReceb.xBairro;
+                        lotedacte.dacte[i].recebMunicipio = cteproc.CTe.infCte.receb.enderReceb.xMun;
+                        lotedacte.dacte[i].recebCEP = cteproc.CTe.infCte.receb.enderReceb.CEP;
+                        lotedacte.dacte[i].recebCNPJCPF = cteproc.CTe.infCte.receb.Item;
+                        lotedacte.dacte[i].recebIE = cteproc.CTe.infCte.receb.IE;
+                        lotedacte.dacte[i].recebUF = GetXmlEnumAttribute(cteproc.CTe.infCte.receb.enderReceb.UF);
+                        lotedacte.dacte[i].recebPais = cteproc.CTe.infCte.receb.enderReceb.xPais;
+                        lotedacte.dacte[i].recebFone = cteproc.CTe.infCte.receb.fone;
                     }
-                    for (int j = 0; j < dstr.CTe.infCte.Items.Length; j++)
+                    for (int j = 0; j < cteproc.CTe.infCte.Items.Length; j++)
                     {
-                        if (dstr.CTe.infCte.Items[j] is TCTeInfCteInfCTeNorm)
+                        if (cteproc.CTe.infCte.Items[j] is TCTeInfCteInfCTeNorm)
                         {
-                            lotedacte.dacte[i].valorTotalMercadoria = (dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.vCarga;
-                            lotedacte.dacte[i].produtoPredominante = (dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.proPred;
-                            lotedacte.dacte[i].outrasCaracteristicas = (dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.xOutCat;
+                            lotedacte.dacte[i].valorTotalMercadoria = (cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.vCarga;
+                            lotedacte.dacte[i].produtoPredominante = (cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.proPred;
+                            lotedacte.dacte[i].outrasCaracteristicas = (cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.xOutCat;
                             float cubagem = 0, pesobruto = 0, pesobase = 0, pesoaferido = 0, qtdvol = 0;
                             System.Globalization.CultureInfo culture = new CultureInfo("en-US");
-                            for (int x = 0; x < (dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ.Length; x++)
+                            for (int x = 0; x < (cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ.Length; x++)
                             {
-                                switch (GetXmlEnumAttribute((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].cUnid))
+                                switch (GetXmlEnumAttribute((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].cUnid))
                                 {
                                     case "00": //m3
-                                        cubagem += float.Parse((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
+                                        cubagem += float.Parse((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
                                         break;
                                     case "01": //KG
-                                        switch ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].tpMed.ToUpper())
+                                        switch ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].tpMed.ToUpper())
                                         {
                                             case "PESO BRUTO":
-                                                pesobruto += float.Parse((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
+                                                pesobruto += float.Parse((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
                                                 break;
                                             case "PESO BASE CALCULO":
-                                                pesobase += float.Parse((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
+                                                pesobase += float.Parse((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
                                                 break;
                                             case "PESO AFERIDO":
-                                                pesoaferido += float.Parse((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
+                                                pesoaferido += float.Parse((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
                                                 break;
                                         }
                                         break;
                                     case "02": //Ton
-                                        switch ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].tpMed.ToUpper())
+                                        switch ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].tpMed.ToUpper())
                                         {
                                             case "PESO BRUTO":
-                                                pesobruto += float.Parse((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture)*1000;
+                                                pesobruto += float.Parse((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture)*1000;
                                                 break;
                                             case "PESO BASE CALCULO":
-                                                pesobase += float.Parse((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture) * 1000;
+                                                pesobase += float.Parse((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture) * 1000;
                                                 break;
                                             case "PESO AFERIDO":
-                                                pesoaferido += float.Parse((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture) * 1000;
+                                                pesoaferido += float.Parse((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture) * 1000;
                                                 break;
                                         }
                                         break;
                                     case "03": //UNIDADE
-                                        qtdvol += float.Parse((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
+                                        qtdvol += float.Parse((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infCarga.infQ[x].qCarga, culture);
                                         break;
                                 }
                                 lotedacte.dacte[i].cubagem = cubagem.ToString();
@@ -865,11 +856,11 @@ namespace Integrador_CTe
                                 lotedacte.dacte[i].pesoAferido = pesoaferido.ToString();
                                 lotedacte.dacte[i].qtdVolumes = qtdvol.ToString();
                             }
-                            if (dstr.CTe.infCte.ide.modal == ClassCte.TModTransp.Item01)
+                            if (cteproc.CTe.infCte.ide.modal == ClassCte.TModTransp.Item01)
                             {
                                 ClassCteModalRodoviario.rodo rod = new ClassCteModalRodoviario.rodo();
                                 XmlWriter oWriterrodo = XmlWriter.Create(System.Windows.Forms.Application.StartupPath + @"\dacterodo.xml");
-                                (dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infModal.Any.WriteTo(oWriterrodo);
+                                (cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infModal.Any.WriteTo(oWriterrodo);
                                 oWriterrodo.Close();
                                 XmlDocument xmlDocrodo = new XmlDocument();
                                 xmlDocrodo.Load(System.Windows.Forms.Application.StartupPath + @"\dacterodo.xml");
@@ -877,16 +868,15 @@ namespace Integrador_CTe
                                 lotedacte.dacte[i].infrodoRNTRC = rod.RNTRC;
                                 lotedacte.dacte[i].infrodolotVeiculo = new TinfrodoLotVeiculo[1];
                                 lotedacte.dacte[i].infrodolotVeiculo[0] = new TinfrodoLotVeiculo();
-                                strarquivo = "";
-                                lotedacte.dacte[i].infrodolotIdLacresRodo = strarquivo;
+                                lotedacte.dacte[i].infrodolotIdLacresRodo = "";
                                 lotedacte.dacte[i].infdutoNotaFiscal = new TInfDutoNotaFiscal[1];
                                 lotedacte.dacte[i].infdutoNotaFiscal[0] = new TInfDutoNotaFiscal();
                             }
-                            else if (dstr.CTe.infCte.ide.modal == ClassCte.TModTransp.Item05)
+                            else if (cteproc.CTe.infCte.ide.modal == ClassCte.TModTransp.Item05)
                             {
                                 ClassCteModalDutoviario.duto dut = new ClassCteModalDutoviario.duto();
                                 XmlWriter oWriterduto = XmlWriter.Create(System.Windows.Forms.Application.StartupPath + @"\dacteduto.xml");
-                                (dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infModal.Any.WriteTo(oWriterduto);
+                                (cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infModal.Any.WriteTo(oWriterduto);
                                 oWriterduto.Close();
                                 XmlDocument xmlDocduto = new XmlDocument();
                                 xmlDocduto.Load(System.Windows.Forms.Application.StartupPath + @"\dacteduto.xml");
@@ -896,41 +886,41 @@ namespace Integrador_CTe
                             }
                         }
                     }
-                    if (dstr.CTe.infCte.vPrest.Comp != null)
+                    if (cteproc.CTe.infCte.vPrest.Comp != null)
                     {
-                        lotedacte.dacte[i].compvprestComponentesValor = new TCompVPrest[dstr.CTe.infCte.vPrest.Comp.Length];
-                        for (int j = 0; j < dstr.CTe.infCte.vPrest.Comp.Length; j++)
+                        lotedacte.dacte[i].compvprestComponentesValor = new TCompVPrest[cteproc.CTe.infCte.vPrest.Comp.Length];
+                        for (int j = 0; j < cteproc.CTe.infCte.vPrest.Comp.Length; j++)
                         {
                             lotedacte.dacte[i].compvprestComponentesValor[j] = new TCompVPrest();
-                            lotedacte.dacte[i].compvprestComponentesValor[j].nome = dstr.CTe.infCte.vPrest.Comp[j].xNome;
-                            lotedacte.dacte[i].compvprestComponentesValor[j].valor = dstr.CTe.infCte.vPrest.Comp[j].vComp;
+                            lotedacte.dacte[i].compvprestComponentesValor[j].nome = cteproc.CTe.infCte.vPrest.Comp[j].xNome;
+                            lotedacte.dacte[i].compvprestComponentesValor[j].valor = cteproc.CTe.infCte.vPrest.Comp[j].vComp;
                         }
                     }
-                    lotedacte.dacte[i].compvprestValorTotalServico = dstr.CTe.infCte.vPrest.vTPrest;
-                    lotedacte.dacte[i].compvprestValorReceber = dstr.CTe.infCte.vPrest.vRec;
-                    if (dstr.CTe.infCte.imp.ICMS.Item is TImpICMS00)
+                    lotedacte.dacte[i].compvprestValorTotalServico = cteproc.CTe.infCte.vPrest.vTPrest;
+                    lotedacte.dacte[i].compvprestValorReceber = cteproc.CTe.infCte.vPrest.vRec;
+                    if (cteproc.CTe.infCte.imp.ICMS.Item is TImpICMS00)
                     {
                         lotedacte.dacte[i].impSituacaoTributaria = "00 - tributação normal ICMS";
                         lotedacte.dacte[i].impSubstituicaoTributaria = "0.00";
-                        lotedacte.dacte[i].impBaseCalculo = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS00).vBC;
-                        lotedacte.dacte[i].impAliquotaICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS00).pICMS;
-                        lotedacte.dacte[i].impValorICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS00).vICMS;
+                        lotedacte.dacte[i].impBaseCalculo = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS00).vBC;
+                        lotedacte.dacte[i].impAliquotaICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS00).pICMS;
+                        lotedacte.dacte[i].impValorICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS00).vICMS;
                         lotedacte.dacte[i].impPercRedBaseCalculo = "0.00";
                         lotedacte.dacte[i].impICMSST = "0.00";
                     }
-                    else if (dstr.CTe.infCte.imp.ICMS.Item is TImpICMS20)
+                    else if (cteproc.CTe.infCte.imp.ICMS.Item is TImpICMS20)
                     {
                         lotedacte.dacte[i].impSituacaoTributaria = "20 - tributação com BC reduzida do ICMS";
                         lotedacte.dacte[i].impSubstituicaoTributaria = "0.00";
-                        lotedacte.dacte[i].impBaseCalculo = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS20).vBC;
-                        lotedacte.dacte[i].impAliquotaICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS20).pICMS;
-                        lotedacte.dacte[i].impValorICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS20).vICMS;
-                        lotedacte.dacte[i].impPercRedBaseCalculo = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS20).pRedBC;
+                        lotedacte.dacte[i].impBaseCalculo = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS20).vBC;
+                        lotedacte.dacte[i].impAliquotaICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS20).pICMS;
+                        lotedacte.dacte[i].impValorICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS20).vICMS;
+                        lotedacte.dacte[i].impPercRedBaseCalculo = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS20).pRedBC;
                         lotedacte.dacte[i].impICMSST = "0.00";
                     }
-                    else if (dstr.CTe.infCte.imp.ICMS.Item is TImpICMS45)
+                    else if (cteproc.CTe.infCte.imp.ICMS.Item is TImpICMS45)
                     {
-                        switch ((dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS45).CST)
+                        switch ((cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS45).CST)
                         {
                             case ClassCte.TImpICMS45CST.Item40: lotedacte.dacte[i].impSituacaoTributaria = "40 - ICMS isenção";
                                 break;
@@ -946,63 +936,63 @@ namespace Integrador_CTe
                         lotedacte.dacte[i].impPercRedBaseCalculo = "0.00";
                         lotedacte.dacte[i].impICMSST = "0.00";
                     }
-                    else if (dstr.CTe.infCte.imp.ICMS.Item is TImpICMS60)
+                    else if (cteproc.CTe.infCte.imp.ICMS.Item is TImpICMS60)
                     {
                         lotedacte.dacte[i].impSituacaoTributaria = "60 - ICMS cobrado anteriormente por substituição tributária";
-                        lotedacte.dacte[i].impSubstituicaoTributaria = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS60).vICMSSTRet;
-                        lotedacte.dacte[i].impBaseCalculo = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS60).vBCSTRet;
-                        lotedacte.dacte[i].impAliquotaICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS60).pICMSSTRet;
+                        lotedacte.dacte[i].impSubstituicaoTributaria = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS60).vICMSSTRet;
+                        lotedacte.dacte[i].impBaseCalculo = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS60).vBCSTRet;
+                        lotedacte.dacte[i].impAliquotaICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS60).pICMSSTRet;
                         lotedacte.dacte[i].impValorICMS = "0.00";
                         lotedacte.dacte[i].impPercRedBaseCalculo = "0.00";
-                        lotedacte.dacte[i].impICMSST = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS60).vICMSSTRet;
+                        lotedacte.dacte[i].impICMSST = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS60).vICMSSTRet;
                     }
-                    else if (dstr.CTe.infCte.imp.ICMS.Item is TImpICMS90)
+                    else if (cteproc.CTe.infCte.imp.ICMS.Item is TImpICMS90)
                     {
                         lotedacte.dacte[i].impSituacaoTributaria = "90 - ICMS outrosS";
                         lotedacte.dacte[i].impSubstituicaoTributaria = "0.00";
-                        lotedacte.dacte[i].impBaseCalculo = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS90).vBC;
-                        lotedacte.dacte[i].impAliquotaICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS90).pICMS;
-                        lotedacte.dacte[i].impValorICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS90).vICMS;
-                        lotedacte.dacte[i].impPercRedBaseCalculo = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS90).pRedBC;
+                        lotedacte.dacte[i].impBaseCalculo = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS90).vBC;
+                        lotedacte.dacte[i].impAliquotaICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS90).pICMS;
+                        lotedacte.dacte[i].impValorICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS90).vICMS;
+                        lotedacte.dacte[i].impPercRedBaseCalculo = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMS90).pRedBC;
                         lotedacte.dacte[i].impICMSST = "0.00";
                     }
-                    else if (dstr.CTe.infCte.imp.ICMS.Item is TImpICMSOutraUF)
+                    else if (cteproc.CTe.infCte.imp.ICMS.Item is TImpICMSOutraUF)
                     {
                         lotedacte.dacte[i].impSituacaoTributaria = "90 - ICMS outros";
                         lotedacte.dacte[i].impSubstituicaoTributaria = "0.00";
-                        lotedacte.dacte[i].impBaseCalculo = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMSOutraUF).vBCOutraUF;
-                        lotedacte.dacte[i].impAliquotaICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMSOutraUF).pICMSOutraUF;
-                        lotedacte.dacte[i].impValorICMS = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMSOutraUF).vICMSOutraUF;
-                        lotedacte.dacte[i].impPercRedBaseCalculo = (dstr.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMSOutraUF).pRedBCOutraUF;
+                        lotedacte.dacte[i].impBaseCalculo = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMSOutraUF).vBCOutraUF;
+                        lotedacte.dacte[i].impAliquotaICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMSOutraUF).pICMSOutraUF;
+                        lotedacte.dacte[i].impValorICMS = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMSOutraUF).vICMSOutraUF;
+                        lotedacte.dacte[i].impPercRedBaseCalculo = (cteproc.CTe.infCte.imp.ICMS.Item as ClassCte.TImpICMSOutraUF).pRedBCOutraUF;
                         lotedacte.dacte[i].impICMSST = "0.00";
                     }
-                    for (int j = 0; j < dstr.CTe.infCte.Items.Length; j++)
+                    for (int j = 0; j < cteproc.CTe.infCte.Items.Length; j++)
                     {
-                        if (dstr.CTe.infCte.Items[j] is TCTeInfCteInfCTeNorm)
+                        if (cteproc.CTe.infCte.Items[j] is TCTeInfCteInfCTeNorm)
                         {
-                            if ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc != null)
+                            if ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc != null)
                             {
-                                lotedacte.dacte[i].docorigDocumentoOriginario = new TDocOrig[(dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items.Length];
-                                for (int x = 0; x < (dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items.Length; x++)
+                                lotedacte.dacte[i].docorigDocumentoOriginario = new TDocOrig[(cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items.Length];
+                                for (int x = 0; x < (cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items.Length; x++)
                                 {
-                                    if ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] is TCTeInfCteInfCTeNormInfDocInfNF)
+                                    if ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] is TCTeInfCteInfCTeNormInfDocInfNF)
                                     {
                                         lotedacte.dacte[i].docorigDocumentoOriginario[x] = new TDocOrig();
-                                        lotedacte.dacte[i].docorigDocumentoOriginario[x].mod = GetXmlEnumAttribute(((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfNF).mod);
+                                        lotedacte.dacte[i].docorigDocumentoOriginario[x].mod = GetXmlEnumAttribute(((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfNF).mod);
                                         lotedacte.dacte[i].docorigDocumentoOriginario[x].CNPJCPF = "";
-                                        lotedacte.dacte[i].docorigDocumentoOriginario[x].serie = ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfNF).serie + "/" + ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfNF).nDoc;
+                                        lotedacte.dacte[i].docorigDocumentoOriginario[x].serie = ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfNF).serie + "/" + ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfNF).nDoc;
                                     }
-                                    else if ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] is TCTeInfCteInfCTeNormInfDocInfNFe)
+                                    else if ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] is TCTeInfCteInfCTeNormInfDocInfNFe)
                                     {
                                         lotedacte.dacte[i].docorigDocumentoOriginario[x] = new TDocOrig();
-                                        lotedacte.dacte[i].docorigDocumentoOriginario[x].mod = "NFe Chave: " + ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfNFe).chave;
+                                        lotedacte.dacte[i].docorigDocumentoOriginario[x].mod = "NFe Chave: " + ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfNFe).chave;
                                         lotedacte.dacte[i].docorigDocumentoOriginario[x].CNPJCPF = "";
                                         lotedacte.dacte[i].docorigDocumentoOriginario[x].serie = "";
                                     }
-                                    else if ((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] is TCTeInfCteInfCTeNormInfDocInfOutros)
+                                    else if ((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] is TCTeInfCteInfCTeNormInfDocInfOutros)
                                     {
                                         lotedacte.dacte[i].docorigDocumentoOriginario[x] = new TDocOrig();
-                                        lotedacte.dacte[i].docorigDocumentoOriginario[x].mod = (((dstr.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfOutros).descOutros);
+                                        lotedacte.dacte[i].docorigDocumentoOriginario[x].mod = (((cteproc.CTe.infCte.Items[j] as ClassCte.TCTeInfCteInfCTeNorm).infDoc.Items[x] as ClassCte.TCTeInfCteInfCTeNormInfDocInfOutros).descOutros);
                                         lotedacte.dacte[i].docorigDocumentoOriginario[x].CNPJCPF = "";
                                         lotedacte.dacte[i].docorigDocumentoOriginario[x].serie = "";
                                     }
@@ -1015,32 +1005,32 @@ namespace Integrador_CTe
                             lotedacte.dacte[i].docorigDocumentoOriginario[0] = new TDocOrig();
                         }
                     }
-                    if (dstr.CTe.infCte.compl != null)
+                    if (cteproc.CTe.infCte.compl != null)
                     {
-                        if (dstr.CTe.infCte.compl.xObs != null)
+                        if (cteproc.CTe.infCte.compl.xObs != null)
                         {
-                            lotedacte.dacte[i].docorigObservacoes = dstr.CTe.infCte.compl.xObs.Replace(";", "\n");
+                            lotedacte.dacte[i].docorigObservacoes = cteproc.CTe.infCte.compl.xObs.Replace(";", "\n");
                         }
-                        if (dstr.CTe.infCte.compl.ObsCont != null)
+                        if (cteproc.CTe.infCte.compl.ObsCont != null)
                         {
-                            for (int x = 0; x < dstr.CTe.infCte.compl.ObsCont.Length; x++)
+                            for (int x = 0; x < cteproc.CTe.infCte.compl.ObsCont.Length; x++)
                             {
                                 if (x > 0)
                                 {
                                     lotedacte.dacte[i].usoExclusivoEmissorCTe += "\n";
                                 }
-                                lotedacte.dacte[i].usoExclusivoEmissorCTe += dstr.CTe.infCte.compl.ObsCont[x].xCampo + " - " + dstr.CTe.infCte.compl.ObsCont[x].xTexto.Replace(";", "\n");
+                                lotedacte.dacte[i].usoExclusivoEmissorCTe += cteproc.CTe.infCte.compl.ObsCont[x].xCampo + " - " + cteproc.CTe.infCte.compl.ObsCont[x].xTexto.Replace(";", "\n");
                             }
                         }
-                        if (dstr.CTe.infCte.compl.ObsFisco != null)
+                        if (cteproc.CTe.infCte.compl.ObsFisco != null)
                         {
-                            for (int x = 0; x < dstr.CTe.infCte.compl.ObsFisco.Length; x++)
+                            for (int x = 0; x < cteproc.CTe.infCte.compl.ObsFisco.Length; x++)
                             {
                                 if (x > 0)
                                 {
                                     lotedacte.dacte[i].reservadoFisco += "\n";
                                 }
-                                lotedacte.dacte[i].reservadoFisco += dstr.CTe.infCte.compl.ObsFisco[x].xCampo + " - " + dstr.CTe.infCte.compl.ObsFisco[x].xTexto.Replace(";", "\n");
+                                lotedacte.dacte[i].reservadoFisco += cteproc.CTe.infCte.compl.ObsFisco[x].xCampo + " - " + cteproc.CTe.infCte.compl.ObsFisco[x].xTexto.Replace(";", "\n");
                             }
                         }
                     }
@@ -1087,7 +1077,7 @@ namespace Integrador_CTe
                     XmlDocument xmlDoc3 = new XmlDocument();
                     ClassProcEventoCTe.TProcEvento pceventocte2 = new ClassProcEventoCTe.TProcEvento();
                     lotedacte.dacte[i].mensagemCancelado = "N";
-                    if (dstr.CTe.infCte.ide.tpAmb == TAmb.Homologação)
+                    if (cteproc.CTe.infCte.ide.tpAmb == TAmb.Homologação)
                     {
                         lotedacte.dacte[i].mensagemHomologacao = "S";
                     }
@@ -1725,85 +1715,85 @@ namespace Integrador_CTe
                     ClassProcEventoCTe.TProcEvento cceproc = new ClassProcEventoCTe.TProcEvento();
                     cceproc = cceproc.GerarObjeto(eventoCCe) as ClassProcEventoCTe.TProcEvento;
 
-                    ClassCte.TCTe cancctr = new ClassCte.TCTe();
-                    cancctr = BuscaCTe(chCTe);
+                    ClassCte.TCTe cte = new ClassCte.TCTe();
+                    cte = BuscaCTe(chCTe);
                     //CT-e não encontrada (BuscaCTe já avisou): não há a quem enviar
-                    if (cancctr.infCte == null) continue;
+                    if (cte.infCte == null) continue;
 
                     MailMessage email = new MailMessage();
 
-                    if (cancctr.infCte.receb != null)
+                    if (cte.infCte.receb != null)
                     {
-                        if (cancctr.infCte.receb.email != null)
+                        if (cte.infCte.receb.email != null)
                         {
                             try
                             {
-                                email.To.Add(cancctr.infCte.receb.email.ToLower());
+                                email.To.Add(cte.infCte.receb.email.ToLower());
                             }
                             catch (Exception erro)
                             {
-                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + cancctr.infCte.receb.email.ToLower() + "\n\nconstantes da CTe Nº " +
-                                        cancctr.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
+                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + cte.infCte.receb.email.ToLower() + "\n\nconstantes da CTe Nº " +
+                                        cte.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
                             }
                         }
                     }
-                    if (cancctr.infCte.exped != null)
+                    if (cte.infCte.exped != null)
                     {
-                        if (cancctr.infCte.exped.email != null)
+                        if (cte.infCte.exped.email != null)
                         {
                             try
                             {
-                                email.To.Add(cancctr.infCte.exped.email.ToLower());
+                                email.To.Add(cte.infCte.exped.email.ToLower());
                             }
                             catch (Exception erro)
                             {
-                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + cancctr.infCte.exped.email.ToLower() + "\n\nconstantes da CTe Nº " +
-                                        cancctr.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
+                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + cte.infCte.exped.email.ToLower() + "\n\nconstantes da CTe Nº " +
+                                        cte.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
                             }
                         }
                     }
-                    if (cancctr.infCte.rem != null)
+                    if (cte.infCte.rem != null)
                     {
-                        if (cancctr.infCte.rem.email != null)
+                        if (cte.infCte.rem.email != null)
                         {
                             try
                             {
-                                email.To.Add(cancctr.infCte.rem.email.ToLower());
+                                email.To.Add(cte.infCte.rem.email.ToLower());
                             }
                             catch (Exception erro)
                             {
-                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + cancctr.infCte.rem.email.ToLower() + "\n\nconstantes da CTe Nº " +
-                                        cancctr.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
+                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + cte.infCte.rem.email.ToLower() + "\n\nconstantes da CTe Nº " +
+                                        cte.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
                             }
                         }
                     }
-                    if (cancctr.infCte.dest != null)
+                    if (cte.infCte.dest != null)
                     {
-                        if (cancctr.infCte.dest.email != null)
+                        if (cte.infCte.dest.email != null)
                         {
                             try
                             {
-                                email.To.Add(cancctr.infCte.dest.email.ToLower());
+                                email.To.Add(cte.infCte.dest.email.ToLower());
                             }
                             catch (Exception erro)
                             {
-                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + cancctr.infCte.dest.email.ToLower() + "\n\nconstantes da CTe Nº " +
-                                        cancctr.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
+                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + cte.infCte.dest.email.ToLower() + "\n\nconstantes da CTe Nº " +
+                                        cte.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
                             }
                         }
                     }
-                    if (cancctr.infCte.ide.Item != null && cancctr.infCte.ide.Item is TCTeInfCteIdeToma4)
+                    if (cte.infCte.ide.Item != null && cte.infCte.ide.Item is TCTeInfCteIdeToma4)
                     {
-                        if ((cancctr.infCte.ide.Item as TCTeInfCteIdeToma4).email != null)
+                        if ((cte.infCte.ide.Item as TCTeInfCteIdeToma4).email != null)
                         {
                             try
                             {
-                                email.To.Add((cancctr.infCte.ide.Item as TCTeInfCteIdeToma4).email.ToLower());
+                                email.To.Add((cte.infCte.ide.Item as TCTeInfCteIdeToma4).email.ToLower());
                             }
                             catch (Exception erro)
                             {
-                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + (cancctr.infCte.ide.Item as TCTeInfCteIdeToma4).email.ToLower() + "\n\nconstantes da CTe Nº " +
-                                        cancctr.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
+                                MessageBox.Show("Falha no envio do e-mail para um ou mais dos destinatários abaixo: \n" + (cte.infCte.ide.Item as TCTeInfCteIdeToma4).email.ToLower() + "\n\nconstantes da CTe Nº " +
+                                        cte.infCte.ide.nCT + " com a seguinte mensagem: \n\n" + erro.Message + "\n\nO processo continuará normalmente mas esta nota deve ser reenviada pela opção de reenvio de e-mails, informando um e-mail correto.");
                             }
                         }
                     }
