@@ -76,12 +76,10 @@ namespace Integrador_CTe
         {
             if (FormRenveTra.CertTemp != null)
             {
-                Certificado = new X509Certificate2();
                 Certificado = FormRenveTra.CertTemp;
             }
             else
             {
-                Certificado = new X509Certificate2();
                 Certificado = Rotinas.ObterCertificadoRepositorio(Program.Config.ArqCertificadoDigital, Program.Config.SenhaCertificadoDigital);
                 FormRenveTra.CertTemp = Certificado;
             }
@@ -303,7 +301,7 @@ namespace Integrador_CTe
             return Xml;
         }
 
-        public XmlDocument AssinarCTes(XmlDocument Xml, string cCT, int i)
+        public XmlDocument AssinarCTes(XmlDocument Xml, string URI, int i)
         {
             ClassCte.TCTe Cte = new ClassCte.TCTe();
             Cte = Cte.GerarObjeto(Xml) as TCTe;
@@ -328,7 +326,7 @@ namespace Integrador_CTe
 
             // A reference which identifies what we want to sign.
             Reference reference = new Reference();
-            reference.Uri = "#" + cCT;
+            reference.Uri = "#" + URI;
 
             // Now add the XML transform. This will remove the signature
             // Add an enveloped transformation to the reference.
@@ -339,12 +337,12 @@ namespace Integrador_CTe
             reference.AddTransform(c14);
 
             //Salvando o XML individual do CTe
-            XmlTextWriter textWriter = new XmlTextWriter(Program.Config.PastaXMLRemessa + "\\" + cCT.Substring(3, 44) + "-cte.xml", new UTF8Encoding());
+            XmlTextWriter textWriter = new XmlTextWriter(Program.Config.PastaXMLRemessa + "\\" + URI.Substring(3, 44) + "-cte.xml", new UTF8Encoding());
             Xml.DocumentElement.GetElementsByTagName("CTe").Item(i).WriteTo(textWriter);
 
             textWriter.Close();
             XmlDocument xmlCte = new XmlDocument();
-            xmlCte.Load(Program.Config.PastaXMLRemessa + "\\" + cCT.Substring(3, 44) + "-cte.xml");
+            xmlCte.Load(Program.Config.PastaXMLRemessa + "\\" + URI.Substring(3, 44) + "-cte.xml");
 
             // Create a SignedXml object.
             SignedXml signedXml = new SignedXml(xmlCte);
@@ -361,7 +359,7 @@ namespace Integrador_CTe
 
             // Append the element to the XML document.
             Xml.DocumentElement.GetElementsByTagName("CTe").Item(i).AppendChild(Xml.ImportNode(signedXml.GetXml(), true));
-            textWriter = new XmlTextWriter(Program.Config.PastaXMLRemessa + "\\" + cCT.Substring(3, 44) + "-cte.xml", new UTF8Encoding());
+            textWriter = new XmlTextWriter(Program.Config.PastaXMLRemessa + "\\" + URI.Substring(3, 44) + "-cte.xml", new UTF8Encoding());
             Xml.DocumentElement.GetElementsByTagName("CTe").Item(i).WriteTo(textWriter);
 
             textWriter.Close();

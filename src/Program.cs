@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace Integrador_CTe
 {
     /// <summary>
-    /// Start of the program: the ERP calls it with one switch (args[1]) and the switch's own
-    /// arguments, which each form reads from index 2.
+    /// Start of the program: the ERP calls it with one switch (args[0]) and the switch's own
+    /// arguments, which each form reads from index 2 of Environment.GetCommandLineArgs.
     /// </summary>
     static class Program
     {

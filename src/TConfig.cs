@@ -214,19 +214,19 @@ namespace Integrador_CTe {
                 DataHora = System.DateTime.Now.ToString();
             }
 
-            PastaXMLRemessa = Program.PastaXmlRemessa + "\\" + string.Format("{0:0000}", System.Convert.ToInt64(System.Convert.ToDateTime(DataHora).Year.ToString()));
+            PastaXMLRemessa = Program.PastaXmlRemessa + "\\" + string.Format("{0:0000}", System.Convert.ToDateTime(DataHora).Year);
             if (!Directory.Exists(PastaXMLRemessa))
             {
                 Directory.CreateDirectory(PastaXMLRemessa);
             }
 
-            PastaXMLRemessa = PastaXMLRemessa + "\\" + string.Format("{0:00}", System.Convert.ToInt64(System.Convert.ToDateTime(DataHora).Month.ToString()));
+            PastaXMLRemessa = PastaXMLRemessa + "\\" + string.Format("{0:00}", System.Convert.ToDateTime(DataHora).Month);
             if (!Directory.Exists(PastaXMLRemessa))
             {
                 Directory.CreateDirectory(PastaXMLRemessa);
             }
 
-            PastaXMLRemessa = PastaXMLRemessa + "\\" + string.Format("{0:00}", System.Convert.ToInt64(System.Convert.ToDateTime(DataHora).Day.ToString()));
+            PastaXMLRemessa = PastaXMLRemessa + "\\" + string.Format("{0:00}", System.Convert.ToDateTime(DataHora).Day);
             if (!Directory.Exists(PastaXMLRemessa))
             {
                 Directory.CreateDirectory(PastaXMLRemessa);
@@ -240,19 +240,19 @@ namespace Integrador_CTe {
                 DataHora = System.DateTime.Now.ToString();
             }
 
-            PastaXMLRetorno = Program.PastaXmlRetorno + "\\" + string.Format("{0:0000}", System.Convert.ToInt64(System.Convert.ToDateTime(DataHora).Year.ToString()));
+            PastaXMLRetorno = Program.PastaXmlRetorno + "\\" + string.Format("{0:0000}", System.Convert.ToDateTime(DataHora).Year);
             if (!Directory.Exists(PastaXMLRetorno))
             {
                 Directory.CreateDirectory(PastaXMLRetorno);
             }
 
-            PastaXMLRetorno = PastaXMLRetorno + "\\" + string.Format("{0:00}", System.Convert.ToInt64(System.Convert.ToDateTime(DataHora).Month.ToString()));
+            PastaXMLRetorno = PastaXMLRetorno + "\\" + string.Format("{0:00}", System.Convert.ToDateTime(DataHora).Month);
             if (!Directory.Exists(PastaXMLRetorno))
             {
                 Directory.CreateDirectory(PastaXMLRetorno);
             }
 
-            PastaXMLRetorno = PastaXMLRetorno + "\\" + string.Format("{0:00}", System.Convert.ToInt64(System.Convert.ToDateTime(DataHora).Day.ToString()));
+            PastaXMLRetorno = PastaXMLRetorno + "\\" + string.Format("{0:00}", System.Convert.ToDateTime(DataHora).Day);
             if (!Directory.Exists(PastaXMLRetorno))
             {
                 Directory.CreateDirectory(PastaXMLRetorno);
