@@ -222,17 +222,17 @@ namespace Integrador_CTe
                 Program.Config.GeraPastaXmlRetorno(null);
                 XmlRetorno.Save(Program.Config.PastaXMLRetorno + "\\" + chCTe + "-sit.xml");
 
-                StreamWriter LerStatusServer;
+                StreamWriter ArquivoRetorno;
                 // With "16" the summary file is named from the last eight characters of the key,
                 // e.g. a key ending "12345678" gives "12345678.txt"; otherwise it is
                 // "<key>-sit.txt". A key shorter than eight characters makes Substring throw.
                 if (Bits == "16")
                 {
-                    LerStatusServer = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + chCTe.Substring((chCTe.Length - 8), 8) + ".txt", false, Encoding.ASCII);
+                    ArquivoRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + chCTe.Substring((chCTe.Length - 8), 8) + ".txt", false, Encoding.ASCII);
                 }
                 else
                 {
-                    LerStatusServer = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + chCTe + "-sit.txt", false, Encoding.ASCII);
+                    ArquivoRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + chCTe + "-sit.txt", false, Encoding.ASCII);
                 }
 
                 // Pipe-delimited line in which every field, the last included, is followed by "|".
@@ -271,8 +271,8 @@ namespace Integrador_CTe
                 }
                 // The reply version is always the last field, whatever the item type.
                 Grava = Grava + RetEnvio.versao + "|";
-                LerStatusServer.WriteLine(Grava);
-                LerStatusServer.Close();
+                ArquivoRetorno.WriteLine(Grava);
+                ArquivoRetorno.Close();
 
                 if (Program.Config.ExibirMensagens)
                 {

@@ -132,8 +132,8 @@ namespace Integrador_CTe
                 oEvento.infEvento.tpAmb = Program.Config.Ambiente;
 
                 oEvento.infEvento.CNPJ = Rotinas.BuscaCNPJ(oEvento.Certificado);
-                // Field 1 is the document key, which is also used in the Id and in every file name
-                // below.
+                // Field 1 is the document key, which is also used in the Id and in the request and
+                // response file names below.
                 oEvento.infEvento.chCTe = TestaNulo(rDados[1]);
                 oEvento.infEvento.dhEvento = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + Rotinas.FusoHorario(DateTime.Now.ToString());
                 oEvento.infEvento.tpEvento = "211110";
@@ -196,17 +196,17 @@ namespace Integrador_CTe
                 AXMLRetEventoCTe.Save(Program.Config.PastaXMLRetorno + "\\" + oEvento.infEvento.chCTe + "-apropriacredpres.xml");
 
                 // Buscar do arquivo de configuração o path para salvar os arquivos de retorno
-                StreamWriter arqNFe;
+                StreamWriter arqRetorno;
 
                 if (Bits == "16")
                 {
                     // In mode "16" the result file is named from the last eight characters of the key.
-                    arqNFe = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.chCTe.Substring(36, 8) + ".txt", false, Encoding.ASCII);
+                    arqRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.chCTe.Substring(36, 8) + ".txt", false, Encoding.ASCII);
                 }
                 else
                 {
                     // In any other mode the result file is named after the full event Id.
-                    arqNFe = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.Id + ".txt", false, Encoding.ASCII);
+                    arqRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.Id + ".txt", false, Encoding.ASCII);
                 }
 
                 // Registo
@@ -238,8 +238,8 @@ namespace Integrador_CTe
                                   oRetEvento.infEvento.nProt + "|";
 
                 // Fields are pipe-delimited with a trailing pipe, in the order listed above.
-                arqNFe.WriteLine(rRetorno);
-                arqNFe.Close();
+                arqRetorno.WriteLine(rRetorno);
+                arqRetorno.Close();
 
                 if (Program.Config.ExibirMensagens == true)
                 {
@@ -259,7 +259,7 @@ namespace Integrador_CTe
                 List<string> PathArquivos = new List<string>();
                 PathArquivos.Clear();
 
-                string vArqErro = "";
+                string vArqProcEvento = "";
 
                 if (oRetEvento.infEvento != null)
                 {
@@ -280,15 +280,15 @@ namespace Integrador_CTe
                         // The folder is named from the first ten characters of the registration
                         // timestamp, for example "2025-03-01". The file is named after the
                         // protocol number and the schema version.
-                        vArqErro = Program.Config.PastaXMLRemessa + "\\" + oRetEvento.infEvento.nProt + "_v" + oProcEvento.XMLSchema.Substring(oProcEvento.XMLSchema.Length - 8, 4) + "-procEvento.xml";
+                        vArqProcEvento = Program.Config.PastaXMLRemessa + "\\" + oRetEvento.infEvento.nProt + "_v" + oProcEvento.XMLSchema.Substring(oProcEvento.XMLSchema.Length - 8, 4) + "-procEvento.xml";
 
-                        XmlDocument xmldist8 = new XmlDocument();
-                        xmldist8 = oProcEvento.GeraXML(vArqErro);
+                        XmlDocument xmlProcEvento = new XmlDocument();
+                        xmlProcEvento = oProcEvento.GeraXML(vArqProcEvento);
 
-                        XmlTextWriter wr8 = new XmlTextWriter(vArqErro, new UTF8Encoding());
-                        //Gravar o juncão da CTe com o protocolo
-                        xmldist8.WriteTo(wr8);
-                        wr8.Close();
+                        XmlTextWriter wr = new XmlTextWriter(vArqProcEvento, new UTF8Encoding());
+                        //Gravar a junção do evento com o retorno
+                        xmlProcEvento.WriteTo(wr);
+                        wr.Close();
                     }
                 }
             }

@@ -7,7 +7,8 @@ using System.Xml;
 namespace Integrador_CTe
 {
     /// <summary>
-    /// Summary description for Form_CTeEvCCe.
+    /// Reads a CC-e batch file and sends the correction event when the form is first shown, then
+    /// ends the process.
     /// </summary>
     public class FormCTeEvCCe : global::System.Windows.Forms.Form
     {
@@ -49,17 +50,17 @@ namespace Integrador_CTe
 
             // Element 0 is the program path, so the batch file is the argument at index 2 and Bits
             // the one at index 3.
-            string[] Linhas = Environment.GetCommandLineArgs();
+            string[] CommandLine = Environment.GetCommandLineArgs();
 
 
             // Arquivo de Lote com as notas das Cartas de Correção
-            if (Linhas.Length > 2)
+            if (CommandLine.Length > 2)
             {
-                this.ArquivoLote = Linhas[2].ToString();
+                this.ArquivoLote = CommandLine[2].ToString();
 
-                if (Linhas.Length > 3)
+                if (CommandLine.Length > 3)
                 {
-                    this.Bits = Linhas[3].ToString();
+                    this.Bits = CommandLine[3].ToString();
                 }
             }
 
@@ -106,7 +107,7 @@ namespace Integrador_CTe
             this.Refresh();
 
             ClassEventoCTe.TEvento Evento = new ClassEventoCTe.TEvento();
-            XmlDocument XmlCancela = new XmlDocument();
+            XmlDocument XmlPedCce = new XmlDocument();
             ClassEvCCeCTe.evCCeCTe XmlCce = new ClassEvCCeCTe.evCCeCTe();
             ClassRetEventoCTe.TRetEvento RetCce = new ClassRetEventoCTe.TRetEvento();
             XmlDocument RetWS = new XmlDocument();
@@ -191,9 +192,9 @@ namespace Integrador_CTe
             Program.Config.GeraPastaXmlRemessa(null);
             // The request is kept as <chCTe>-ped-cce.xml. The same document is sent and is read
             // back later to build the procEvento.
-            XmlCancela = Evento.GeraXML(Program.Config.PastaXMLRemessa + @"\" + Evento.infEvento.chCTe + "-ped-cce.xml");
+            XmlPedCce = Evento.GeraXML(Program.Config.PastaXMLRemessa + @"\" + Evento.infEvento.chCTe + "-ped-cce.xml");
 
-            RetWS = Evento.Conectar(XmlCancela);
+            RetWS = Evento.Conectar(XmlPedCce);
 
             if (RetWS != null)
             {
@@ -203,13 +204,13 @@ namespace Integrador_CTe
                 Program.Config.GeraPastaXmlRetorno(null);
                 RetWS.Save(Program.Config.PastaXMLRetorno + @"\" + Evento.infEvento.chCTe + "-cce.xml");
 
-                StreamWriter arquivo2;
+                StreamWriter arquivoRetorno;
 
                 // Any other Bits value, including none, names the file after the event Id.
                 if(Bits == "16")
-                    arquivo2 = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + Evento.infEvento.chCTe.Substring(36, 8) + ".txt", false, System.Text.Encoding.ASCII);
+                    arquivoRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + Evento.infEvento.chCTe.Substring(36, 8) + ".txt", false, System.Text.Encoding.ASCII);
                 else
-                    arquivo2 = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + Evento.infEvento.Id + ".txt", false, System.Text.Encoding.ASCII);
+                    arquivoRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + Evento.infEvento.Id + ".txt", false, System.Text.Encoding.ASCII);
                 // One pipe-delimited line ending in "|". The ASCII writer turns non-ASCII
                 // characters, such as accents in xMotivo, into '?'.
                 string LinhaR = RetCce.versao + "|" +
@@ -226,9 +227,9 @@ namespace Integrador_CTe
                     RetCce.infEvento.dhRegEvento + "|" + 
                     RetCce.infEvento.nProt + "|";
 
-                arquivo2.WriteLine(LinhaR);
+                arquivoRetorno.WriteLine(LinhaR);
 
-                arquivo2.Close();
+                arquivoRetorno.Close();
 
 
                 if (Program.Config.ExibirMensagens)
@@ -253,7 +254,7 @@ namespace Integrador_CTe
                     ProcCce.versao = ProcCce.XMLSchema.Substring(ProcCce.XMLSchema.Length - 8, 4);
                     // The event is rebuilt from the XML actually sent, not from the in-memory
                     // object.
-                    ProcCce.eventoCTe = Evento.GerarObjeto(XmlCancela) as ClassEventoCTe.TEvento;
+                    ProcCce.eventoCTe = Evento.GerarObjeto(XmlPedCce) as ClassEventoCTe.TEvento;
                     ProcCce.retEventoCTe = RetCce;
 
                     // Program.Config is replaced here, so every later read of it in this method
@@ -263,13 +264,13 @@ namespace Integrador_CTe
                     Program.Config.GeraPastaXmlRemessa(ProcCce.retEventoCTe.infEvento.dhRegEvento.Substring(0, 10));
                     Arq = Program.Config.PastaXMLRemessa + @"\" + RetCce.infEvento.nProt + "_v" + ProcCce.XMLSchema.Substring(ProcCce.XMLSchema.Length - 8, 4) + "-procEvento.xml";
 
-                    XmlDocument XmlCanc = new XmlDocument();
-                    XmlCanc = ProcCce.GeraXML(Arq);
+                    XmlDocument XmlProcCce = new XmlDocument();
+                    XmlProcCce = ProcCce.GeraXML(Arq);
 
                     // The document is written to Arq again as UTF-8 without a byte order mark,
                     // overwriting the file.
                     XmlTextWriter wr = new XmlTextWriter(Arq, new System.Text.UTF8Encoding());
-                    XmlCanc.WriteTo(wr);
+                    XmlProcCce.WriteTo(wr);
                     wr.Close();
 
                     // Both lines keep the key in field 0. The path sits in field 4 for e-mail

@@ -69,8 +69,8 @@ namespace Integrador_CTe
             this.Refresh();
 
             ClassEventoCTe.TEvento Evento = new ClassEventoCTe.TEvento();
-            XmlDocument pedEvCancVincPgto = new XmlDocument();
-            ClassEvCancVincPgto.evCancVincPgto pedEvCancVinPgto = new ClassEvCancVincPgto.evCancVincPgto();
+            XmlDocument XmlPedEvento = new XmlDocument();
+            ClassEvCancVincPgto.evCancVincPgto pedEvCancVincPgto = new ClassEvCancVincPgto.evCancVincPgto();
             ClassRetEventoCTe.TRetEvento retEvCancVincPgto = new ClassRetEventoCTe.TRetEvento();
             XmlDocument Retorno = new XmlDocument();
 
@@ -109,19 +109,19 @@ namespace Integrador_CTe
                 // "ID110301" + key + "002".
                 Evento.infEvento.Id = "ID" + Evento.infEvento.tpEvento + Evento.infEvento.chCTe + int.Parse(Evento.infEvento.nSeqEvento).ToString("000");
 
-                pedEvCancVinPgto.descEvento = ClassEvCancVincPgto.evCancVincPgtoDescEvento.Cancelamentodavinculaçãodopagamento;
-                pedEvCancVinPgto.nProt = TestaNulo(campos[3]);  // Numero do Protocolo Autorizacao CTe
-                pedEvCancVinPgto.nProtVincPgto = TestaNulo(campos[4]); // Numero do Protocolo do Evento que vincula Pagamento
+                pedEvCancVincPgto.descEvento = ClassEvCancVincPgto.evCancVincPgtoDescEvento.Cancelamentodavinculaçãodopagamento;
+                pedEvCancVincPgto.nProt = TestaNulo(campos[3]);  // Numero do Protocolo Autorizacao CTe
+                pedEvCancVincPgto.nProtVincPgto = TestaNulo(campos[4]); // Numero do Protocolo do Evento que vincula Pagamento
             }
 
             Evento.infEvento.detEvento = new ClassEventoCTe.TEventoInfEventoDetEvento();
-            Evento.infEvento.detEvento.versaoEvento = pedEvCancVinPgto.XMLSchema.Substring(pedEvCancVinPgto.XMLSchema.Length - 8, 4);
-            Evento.infEvento.detEvento.Any = pedEvCancVinPgto.GeraXML("evento.xml").DocumentElement;
+            Evento.infEvento.detEvento.versaoEvento = pedEvCancVincPgto.XMLSchema.Substring(pedEvCancVincPgto.XMLSchema.Length - 8, 4);
+            Evento.infEvento.detEvento.Any = pedEvCancVincPgto.GeraXML("evento.xml").DocumentElement;
             Program.Config.GeraPastaXmlRemessa(null);
             // The folder is created before the request is saved as chCTe-ped-cancvincpgto.xml.
-            pedEvCancVincPgto = Evento.GeraXML(Program.Config.PastaXMLRemessa + @"\" + Evento.infEvento.chCTe + "-ped-cancvincpgto.xml");
+            XmlPedEvento = Evento.GeraXML(Program.Config.PastaXMLRemessa + @"\" + Evento.infEvento.chCTe + "-ped-cancvincpgto.xml");
             // A null reply means the connection failed.
-            Retorno = Evento.Conectar(pedEvCancVincPgto);
+            Retorno = Evento.Conectar(XmlPedEvento);
 
             if (Retorno != null)
             {
@@ -161,7 +161,7 @@ namespace Integrador_CTe
                     {
                         ClassProcEventoCTe.TProcEvento procEvento = new ClassProcEventoCTe.TProcEvento();
                         procEvento.versao = procEvento.XMLSchema.Substring(procEvento.XMLSchema.Length - 8, 4);
-                        procEvento.eventoCTe = Evento.GerarObjeto(pedEvCancVincPgto) as ClassEventoCTe.TEvento;
+                        procEvento.eventoCTe = Evento.GerarObjeto(XmlPedEvento) as ClassEventoCTe.TEvento;
                         procEvento.retEventoCTe = retEvCancVincPgto;
                         Program.Config = Program.Config.GerarObjeto() as TConfig;
                         // The folder name uses the first ten characters of dhRegEvento.

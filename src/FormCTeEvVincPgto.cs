@@ -84,7 +84,7 @@ namespace Integrador_CTe
             TEvento oEvento = new TEvento();
             XmlDocument AXMLEvento = new XmlDocument();
 
-            evVincPgto oEvevVincPgto = new evVincPgto();
+            evVincPgto oEvVincPgto = new evVincPgto();
 
             TRetEvento oRetEvento = new TRetEvento();
             XmlDocument AXMLRetEventoCTe = new XmlDocument();
@@ -137,27 +137,27 @@ namespace Integrador_CTe
                 // becomes "001". The sequence field must be an integer.
                 oEvento.infEvento.Id = "ID" + oEvento.infEvento.tpEvento + oEvento.infEvento.chCTe + int.Parse(oEvento.infEvento.nSeqEvento).ToString("000");
 
-                oEvevVincPgto.descEvento = evVincPgtoDescEvento.VinculaçãodoPagamento;
+                oEvVincPgto.descEvento = evVincPgtoDescEvento.VinculaçãodoPagamento;
 
-                oEvevVincPgto.nProt = TestaNulo(rDados[3]);
+                oEvVincPgto.nProt = TestaNulo(rDados[3]);
 
                 // The payment group is always created. Each of its fields is null, and therefore
                 // omitted, when the matching input field is blank.
-                oEvevVincPgto.pgto = new TPagamentoRTC();
-                oEvevVincPgto.pgto.nPag = TestaNulo(rDados[4]);
-                oEvevVincPgto.pgto.idTransacao = TestaNulo(rDados[5]);
-                oEvevVincPgto.pgto.tpMeioPgto = TestaNulo(rDados[6]);
-                oEvevVincPgto.pgto.CNPJReceb = TestaNulo(rDados[7]);
-                oEvevVincPgto.pgto.CNPJBasePSP = TestaNulo(rDados[8]);
+                oEvVincPgto.pgto = new TPagamentoRTC();
+                oEvVincPgto.pgto.nPag = TestaNulo(rDados[4]);
+                oEvVincPgto.pgto.idTransacao = TestaNulo(rDados[5]);
+                oEvVincPgto.pgto.tpMeioPgto = TestaNulo(rDados[6]);
+                oEvVincPgto.pgto.CNPJReceb = TestaNulo(rDados[7]);
+                oEvVincPgto.pgto.CNPJBasePSP = TestaNulo(rDados[8]);
             }
 
             // Preenche os dados para o restante do arquivo XML de envio
             oEvento.infEvento.detEvento = new TEventoInfEventoDetEvento();
             // Takes the four characters starting eight from the end of the schema name, for
             // example "4.00" from "..._v4.00.xsd".
-            oEvento.infEvento.detEvento.versaoEvento = oEvevVincPgto.XMLSchema.Substring(oEvevVincPgto.XMLSchema.Length - 8, 4);
+            oEvento.infEvento.detEvento.versaoEvento = oEvVincPgto.XMLSchema.Substring(oEvVincPgto.XMLSchema.Length - 8, 4);
             // Only the root element of the serialized detail is placed inside detEvento.
-            oEvento.infEvento.detEvento.Any = oEvevVincPgto.GeraXML("evento.xml").DocumentElement;
+            oEvento.infEvento.detEvento.Any = oEvVincPgto.GeraXML("evento.xml").DocumentElement;
 
             // Buscar do arquivo de configuração o path para salvar os arquivos referente a CTe
             Program.Config.GeraPastaXmlRemessa(null);
@@ -175,16 +175,16 @@ namespace Integrador_CTe
                 AXMLRetEventoCTe.Save(Program.Config.PastaXMLRetorno + "\\" + oEvento.infEvento.chCTe + "-vincpgto.xml");
 
                 // Buscar do arquivo de configuração o path para salvar os arquivos de retorno
-                StreamWriter arqNFe;
+                StreamWriter arqRetorno;
                 if (Bits == "16")
                 {
                     // Mode "16" names the file from the last eight characters of the key.
-                    arqNFe = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.chCTe.Substring(36, 8) + ".txt", false, Encoding.ASCII);
+                    arqRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.chCTe.Substring(36, 8) + ".txt", false, Encoding.ASCII);
                 }
                 else
                 {
                     // Otherwise the file is named after the full event Id.
-                    arqNFe = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.Id + ".txt", false, Encoding.ASCII);
+                    arqRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + "\\" + oEvento.infEvento.Id + ".txt", false, Encoding.ASCII);
                 }
 
                 // Registo
@@ -217,8 +217,8 @@ namespace Integrador_CTe
 
                 // One pipe-delimited line with a trailing pipe, with fields in the order listed
                 // above.
-                arqNFe.WriteLine(rRetorno);
-                arqNFe.Close();
+                arqRetorno.WriteLine(rRetorno);
+                arqRetorno.Close();
 
                 if (Program.Config.ExibirMensagens == true)
                 {
@@ -238,7 +238,7 @@ namespace Integrador_CTe
                 List<string> PathArquivos = new List<string>();
                 PathArquivos.Clear();
 
-                string vArqErro = "";
+                string vArqProcEvento = "";
 
                 if (oRetEvento.infEvento != null)
                 {
@@ -257,15 +257,15 @@ namespace Integrador_CTe
                         Program.Config.GeraPastaXmlRemessa(oProcEvento.retEventoCTe.infEvento.dhRegEvento.Substring(0, 10));
                         // The date folder comes from the first ten characters of dhRegEvento. The
                         // file name combines the protocol number and the schema version.
-                        vArqErro = Program.Config.PastaXMLRemessa + "\\" + oRetEvento.infEvento.nProt + "_v" + oProcEvento.XMLSchema.Substring(oProcEvento.XMLSchema.Length - 8, 4) + "-procEvento.xml";
+                        vArqProcEvento = Program.Config.PastaXMLRemessa + "\\" + oRetEvento.infEvento.nProt + "_v" + oProcEvento.XMLSchema.Substring(oProcEvento.XMLSchema.Length - 8, 4) + "-procEvento.xml";
 
-                        XmlDocument xmldist8 = new XmlDocument();
-                        xmldist8 = oProcEvento.GeraXML(vArqErro);
+                        XmlDocument xmlProcEvento = new XmlDocument();
+                        xmlProcEvento = oProcEvento.GeraXML(vArqProcEvento);
 
-                        XmlTextWriter wr8 = new XmlTextWriter(vArqErro, new UTF8Encoding());
-                        //Gravar o juncão da CTe com o protocolo
-                        xmldist8.WriteTo(wr8);
-                        wr8.Close();
+                        XmlTextWriter wr = new XmlTextWriter(vArqProcEvento, new UTF8Encoding());
+                        //Gravar a junção do evento com o retorno
+                        xmlProcEvento.WriteTo(wr);
+                        wr.Close();
                     }
                 }
             }

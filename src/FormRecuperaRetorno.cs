@@ -41,12 +41,12 @@ namespace Integrador_CTe
 			//
 			this.InitializeComponent();
 
-            string[] Linhas = Environment.GetCommandLineArgs();
+            string[] CommandLine = Environment.GetCommandLineArgs();
 
             // Arquivo com as chaves a recuperar
-            if (Linhas.Length > 2)
+            if (CommandLine.Length > 2)
 			{
-				this.ArquivoRecupera = Linhas[2].ToString();
+				this.ArquivoRecupera = CommandLine[2].ToString();
 
 			}
 
@@ -77,26 +77,26 @@ namespace Integrador_CTe
             Rotinas.ValidarCliente(ConsSit.Certificado);
 
             //Cria Arquivo de Retorno
-            StreamWriter arquivo = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + this.ArquivoRecupera, false, System.Text.Encoding.ASCII);
+            StreamWriter arquivoRetorno = new StreamWriter(Program.Config.PastaTXTRetorno + @"\" + this.ArquivoRecupera, false, System.Text.Encoding.ASCII);
 
             // Cria Arquivo de Recuperação do DACTE
-            StreamWriter arquivo2 = new StreamWriter(Program.Config.PastaTXTRemessa + @"\DACTE-" + this.ArquivoRecupera, false, System.Text.Encoding.ASCII);
+            StreamWriter arquivoDacte = new StreamWriter(Program.Config.PastaTXTRemessa + @"\DACTE-" + this.ArquivoRecupera, false, System.Text.Encoding.ASCII);
 
             // Carrega Arquivo para Recuperar Retorno
-            StreamReader arquivo3 = new StreamReader(Program.Config.PastaTXTRemessa + @"\" + this.ArquivoRecupera);
+            StreamReader arquivoChaves = new StreamReader(Program.Config.PastaTXTRemessa + @"\" + this.ArquivoRecupera);
 
             TCTe Cte = new TCTe();
             ClassProcCte.cteProc ProcCTe = new ClassProcCte.cteProc();
             XmlDocument ProcEventoCTe = new XmlDocument();
-            XmlDocument ProcEventoCTe2 = new XmlDocument();
+            XmlDocument XmlProcEvento = new XmlDocument();
             string ChaveCTE;
             string Arq;
 
-            string s2 = arquivo3.ReadLine();
-            while (s2 != null)
+            string linha = arquivoChaves.ReadLine();
+            while (linha != null)
             {
                 // Each line is trimmed and used whole as the key.
-                ChaveCTE = s2.Trim();
+                ChaveCTE = linha.Trim();
 
                 lblRecuperando.Text = ChaveCTE;
                 lblRecuperando.Refresh();
@@ -132,37 +132,37 @@ namespace Integrador_CTe
                 {
                     if (RetCTe.Item[I] is ClassProcEventoCTe.procEventoCTe)
                     {
-                        ClassProcEventoCTe.TProcEvento ProcCanc = new ClassProcEventoCTe.TProcEvento();
-                        ProcCanc.versao = ProcCanc.XMLSchema.Substring(ProcCanc.XMLSchema.Length - 8, 4);
-                        ProcCanc.eventoCTe = (RetCTe.Item[I] as ClassProcEventoCTe.procEventoCTe).eventoCTe;
-                        ProcCanc.retEventoCTe = (RetCTe.Item[I] as ClassProcEventoCTe.procEventoCTe).retEventoCTe;
+                        ClassProcEventoCTe.TProcEvento ProcEvento = new ClassProcEventoCTe.TProcEvento();
+                        ProcEvento.versao = ProcEvento.XMLSchema.Substring(ProcEvento.XMLSchema.Length - 8, 4);
+                        ProcEvento.eventoCTe = (RetCTe.Item[I] as ClassProcEventoCTe.procEventoCTe).eventoCTe;
+                        ProcEvento.retEventoCTe = (RetCTe.Item[I] as ClassProcEventoCTe.procEventoCTe).retEventoCTe;
 
                         // Grava Protocolo do Evento
-                        Program.Config.GeraPastaXmlRemessa(ProcCanc.retEventoCTe.infEvento.dhRegEvento.ToString());
+                        Program.Config.GeraPastaXmlRemessa(ProcEvento.retEventoCTe.infEvento.dhRegEvento.ToString());
                         // Named "<nProt>_v<versao>-procEvento.xml", the same pattern as the
                         // correction-letter screen. A record with the same protocol and version
                         // overwrites the earlier file.
-                        Arq = Program.Config.PastaXMLRemessa + @"\" + ProcCanc.retEventoCTe.infEvento.nProt + "_v" + ProcCanc.versao + "-procEvento.xml";
+                        Arq = Program.Config.PastaXMLRemessa + @"\" + ProcEvento.retEventoCTe.infEvento.nProt + "_v" + ProcEvento.versao + "-procEvento.xml";
 
-                        ProcEventoCTe2 = ProcCanc.GeraXML(Arq);
+                        XmlProcEvento = ProcEvento.GeraXML(Arq);
 
                         // The document is rewritten to Arq as UTF-8 without a byte order mark.
-                        XmlTextWriter wr2 = new XmlTextWriter(Arq, new System.Text.UTF8Encoding());
+                        XmlTextWriter wr = new XmlTextWriter(Arq, new System.Text.UTF8Encoding());
 
-                        ProcEventoCTe2.WriteTo(wr2);
+                        XmlProcEvento.WriteTo(wr);
 
-                        wr2.Close();
+                        wr.Close();
 
                     }
                 }
 
 
-                s2 = arquivo3.ReadLine();
+                linha = arquivoChaves.ReadLine();
             }
 
-            arquivo.Close();
-            arquivo3.Close();
-            arquivo2.Close();
+            arquivoRetorno.Close();
+            arquivoChaves.Close();
+            arquivoDacte.Close();
 
             // The exit code is -1 after every run.
             Environment.Exit(-1);
