@@ -156,7 +156,7 @@ namespace Integrador_CTe
         }
 
         /// <summary>
-        /// Método privado para localizar uma autorização de uso anterior, baseada num atrás.
+        /// Método privado para localizar uma autorização de uso anterior, buscando para trás a partir de uma data.
         /// </summary>
         /// <param name="DataInicio">Data para busca do arquivo de processamento anterior</param>
         /// <param name="chCTe">Chave da CTe</param>
@@ -227,8 +227,8 @@ namespace Integrador_CTe
             //Caminho para lista de arquivos
             string[] lstArquivos;
 
-            //Indica se deve prosseguir a pesquisa
-            bool blnPesquisar;
+            //Indica se a pesquisa foi encerrada
+            bool blnPesquisaEncerrada;
 
             // Armazena o cnpj do CTe
             string cnpjDest = "";
@@ -367,7 +367,7 @@ namespace Integrador_CTe
                                 objProcCTe.Load(arqProc);
                                 objProcCt = objProcCt.GerarObjeto(objProcCTe) as ClassProcCte.cteProc;
                                 strArqProc = PastaGravacao + "\\" + arqProc.Substring(arqProc.Length - 33);
-                                // Caso seja para todos ou caso it foi passado um cnpj e este está válido
+                                // Caso seja para todos ou caso tenha sido passado um cnpj e este está válido
                                 if(this.CNPJCont == null || this.CNPJCont == objProcCt.CTe.infCte.dest.Item)
                                 {
                                     try
@@ -438,7 +438,7 @@ namespace Integrador_CTe
                                 DateTime Dia = this.DataInicialCont;
 
                                 // Localiza o cnpj destinatário em CTe do Dia atual até localizar
-                                blnPesquisar = false;
+                                blnPesquisaEncerrada = false;
 
                                 // The issuing record is looked up only when a tax id filter
                                 // exists. Without a filter, cnpjDest is not needed because every
@@ -448,7 +448,7 @@ namespace Integrador_CTe
                                     // The search steps back one day at a time from the day being
                                     // processed, until a record loads or the day falls more than
                                     // 1825 days before the current clock time.
-                                    while (!blnPesquisar)
+                                    while (!blnPesquisaEncerrada)
                                     {
                                         try
                                         { 
@@ -457,7 +457,7 @@ namespace Integrador_CTe
                                             objProcCTe.Load(strArqProc);
                                             objProcCt = objProcCt.GerarObjeto(objProcCTe) as ClassProcCte.cteProc;
 
-                                            blnPesquisar = true;
+                                            blnPesquisaEncerrada = true;
                                             cnpjDest = objProcCt.CTe.infCte.dest.Item;
                                         }
                                         catch
@@ -472,7 +472,7 @@ namespace Integrador_CTe
                                                 // copy then depends only on whether the filter
                                                 // equals that value.
                                                 cnpjDest = "99999999999999";
-                                                blnPesquisar = true;
+                                                blnPesquisaEncerrada = true;
                                             }
                                         }
                                     }
@@ -482,7 +482,7 @@ namespace Integrador_CTe
                                 // Pasta processamento
                                 strArqProc = PastaGravacao + "\\" + lstArquivos[i].Substring(lstArquivos[i].Length - 36);
                                 
-                                // Caso seja para todos ou caso it foi passado um cnpj e este está válido
+                                // Caso seja para todos ou caso tenha sido passado um cnpj e este está válido
                                 if (this.CNPJCont == null || this.CNPJCont == cnpjDest)
                                 {
                                     try

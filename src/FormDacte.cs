@@ -7,7 +7,7 @@ using Integrador_CTe.ClassCte;
 namespace Integrador_CTe
 {
     /// <summary>
-    /// Prints the receipts or correction letters listed in a text file, then ends the process.
+    /// Prints the DACTEs, or with /cce the correction letters, listed in a text file, then ends the process.
     /// </summary>
     public class FormDacte : System.Windows.Forms.Form
     {
@@ -165,7 +165,7 @@ namespace Integrador_CTe
             }
 
             string linha;
-            string[] value;
+            string[] campos;
 
             List<string> linhas = new List<string>();
             StreamReader sr = new StreamReader(Program.Config.PastaTXTRemessa + "\\" + ArquivoDacte);
@@ -173,23 +173,23 @@ namespace Integrador_CTe
             linha = sr.ReadLine();
             while(linha != null)
             {
-                value = linha.Split('|');
+                campos = linha.Split('|');
                 // Short lines are padded to five fields so indexes 2 to 4 exist. Resize fills the
                 // new slots with null, which are turned into "". For example "A|B" becomes
                 // "A||||".
-                if (value.Length < 5)
+                if (campos.Length < 5)
                 {
-                    Array.Resize<string>(ref value, 5);
+                    Array.Resize<string>(ref campos, 5);
                     for (int i = 0; i < 5; i++)
                     {
-                        if (value[i] == null)
+                        if (campos[i] == null)
                         {
-                            value[i] = "";
+                            campos[i] = "";
                         }
                     }
                 }
                 // The second field and any after the fifth are dropped.
-                linhas.Add(value[0] + "|" + value[2] + "|" + value[3] + "|" + value[4] + "|");
+                linhas.Add(campos[0] + "|" + campos[2] + "|" + campos[3] + "|" + campos[4] + "|");
                 linha = sr.ReadLine();
             }
             sr.Close();

@@ -36,12 +36,12 @@ namespace Integrador_CTe
             //
             this.InitializeComponent();
 
-            string[] Linhas = Environment.GetCommandLineArgs();
+            string[] CommandLine = Environment.GetCommandLineArgs();
 
-            // Arquivo de Lote com as XML's das Cartas de Correção
-            if (Linhas.Length > 2)
+            // Arquivo texto com as chaves dos CT-e e os e-mails de destino
+            if (CommandLine.Length > 2)
             {
-                this.ArquivoEmail = Linhas[2].ToString();
+                this.ArquivoEmail = CommandLine[2].ToString();
             }
 
         }
@@ -77,11 +77,11 @@ namespace Integrador_CTe
             string s;
             string[] Campo;
 
-            // Criando Dataset
+            // Criando a lista de envio
             List<string> Dados = new List<string>();
 
             // Carregando os dados do Txt
-            // Montando o Dataset de Envio
+            // Montando a lista de envio
             StreamReader arquivo = new StreamReader(Program.Config.PastaTXTRemessa + @"\" + this.ArquivoEmail);
 
             s = arquivo.ReadLine();
