@@ -322,32 +322,32 @@ namespace Sefaz
         static string CheckSignature(XmlDocument doc, XmlElement signed, out string digest)
         {
             digest = null;
-            const string pattern = "298 Rejeição: Assinatura difere do padrão do Projeto";
+            const string notStandard = "298 Rejeição: Assinatura difere do padrão do Projeto";
             XmlElement signature = doc.DocumentElement.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => e.LocalName == "Signature" && e.NamespaceURI == DS);
-            if (signature == null) return pattern;
+            if (signature == null) return notStandard;
             try
             {
                 SignedXml signedXml = new SignedXml(doc);
                 signedXml.LoadXml(signature);
-                if (signedXml.SignedInfo.References.Count != 1) return pattern;
+                if (signedXml.SignedInfo.References.Count != 1) return notStandard;
                 Reference reference = (Reference)signedXml.SignedInfo.References[0];
                 string[] transforms = Enumerable.Range(0, reference.TransformChain.Count).Select(i => reference.TransformChain[i].Algorithm).OrderBy(a => a).ToArray();
                 if (reference.Uri != "#" + signed.GetAttribute("Id") || reference.DigestMethod != SignedXml.XmlDsigSHA1Url ||
                     signedXml.SignedInfo.SignatureMethod != SignedXml.XmlDsigRSASHA1Url || signedXml.SignedInfo.CanonicalizationMethod != SignedXml.XmlDsigC14NTransformUrl ||
-                    !transforms.SequenceEqual(new[] { SignedXml.XmlDsigEnvelopedSignatureTransformUrl, SignedXml.XmlDsigC14NTransformUrl }.OrderBy(a => a))) return pattern;
+                    !transforms.SequenceEqual(new[] { SignedXml.XmlDsigEnvelopedSignatureTransformUrl, SignedXml.XmlDsigC14NTransformUrl }.OrderBy(a => a))) return notStandard;
                 X509Certificate certificate = signedXml.KeyInfo.OfType<KeyInfoX509Data>().SelectMany(d => d.Certificates.Cast<X509Certificate>()).FirstOrDefault();
-                if (certificate == null) return pattern;
+                if (certificate == null) return notStandard;
                 if (!signedXml.CheckSignature(new X509Certificate2(certificate), true)) return "297 Rejeição: Assinatura difere do calculado";
                 digest = Convert.ToBase64String(reference.DigestValue);
                 return null;
             }
             catch (Exception)
             {
-                return pattern;
+                return notStandard;
             }
         }
 
-        // Module 11 over the first 43 characters of the key (value = character - '0', weights 2..9 from the right).
+        // Modulo 11 over the first 43 characters of the key (value = character - '0', weights 2..9 from the right).
         static string CheckDigit(string digits)
         {
             int sum = 0, weight = 2;
